@@ -1,0 +1,602 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace DordaBex
+{
+	#region Flow
+
+	public class Flow : IDisposable
+	{
+		#region p
+
+	   private Voxel[][,,] madata;
+
+	   private Voxel[,,] magrid;
+
+	   private int SX;
+	   private int SY;
+	   private int SZ;
+	   private int SMax;
+
+	   private int NF;
+	   private int NT;
+	   private float DT;
+	   private int NDS;
+
+	   private bool revertedGrid;
+	   private bool imported;
+
+	   private int iCurrTS;
+	   private float ratioX;
+	   private float ratioY;
+	   private float ratioZ;
+
+	   private Texture[] texParameter;
+	   private Texture texVector;
+	   private Texture texGrid;
+
+	   private float fmaxGridX;
+	   private float fmaxGridY;
+	   private float fmaxGridZ;
+		#endregion
+
+		#region C
+
+	   [return: MarshalAs(UnmanagedType.U1)]
+	   private bool checkFlow()
+		{
+			string sClass;
+			string sOutput;
+
+			if (NF == 0 && NT == 0 && DT == 0 && SMax == 0)
+			{
+				sOutput = string.Format("Invalid Environment for Flow: sx:{0} sy:{1} sz:{2} nf:{3} nt:{4} dt:{5}", SX, SY, SZ, NF, NT, DT);
+				sClass = "Flow";
+				Console.WriteLine("[{0}] {1}", sClass, sOutput);
+
+				return false;
+			}
+
+			if (magrid != null)
+			{
+				sOutput = string.Format("Invalid Environment for Flow: GridData:{0} ", magrid);
+				sClass = "Flow";
+				Console.WriteLine("[{0}] {1}", sClass, sOutput);
+
+				return false;
+			}
+
+			if (madata != null)
+			{
+				sOutput = string.Format("Invalid Environment for Flow: Data:{0} ", madata);
+				sClass = "Flow";
+				Console.WriteLine("[{0}] {1}", sClass, sOutput);
+
+				return false;
+			}
+
+			return true;
+		}
+
+	   private void Resize()
+		{
+		}
+		#endregion
+
+		#region m
+
+	   public Flow()
+		{
+			revertedGrid = false;
+			imported = false;
+			if (madata != null)
+			{
+				madata = null;
+			}
+
+			if (magrid != null)
+			{
+				magrid = null;
+			}
+
+			if (texParameter != null)
+			{
+				foreach (Texture texture in texParameter)
+				{
+					texture.destroy();
+				}
+			}
+
+			if (texVector != null)
+			{
+				texVector.Dispose();
+			}
+
+			if (texGrid != null)
+			{
+				texGrid.Dispose();
+			}
+
+			SX = 0;
+			SY = 0;
+			SZ = 0;
+			SMax = 0;
+			NF = 0;
+			NT = 0;
+			DT = 0;
+			ratioX = 0;
+			ratioY = 0;
+			ratioZ = 0;
+			iCurrTS = 0;
+		}
+
+	   private void _Flow()
+		{
+			if (madata != null)
+			{
+				madata = null;
+			}
+
+			madata = null;
+
+			if (magrid != null)
+			{
+				magrid = null;
+			}
+
+			magrid = null;
+
+			if (texParameter != null)
+			{
+				for (int i = 0; i < NF; i++)
+				{
+					texParameter[i].destroy();
+					texParameter[i] = null;
+				}
+			}
+
+			texParameter = null;
+
+			//Texture vector
+			if (texVector != null)
+			{
+				texVector.destroy();
+			}
+
+			texVector = null;
+
+			//Texture grid
+			if (texGrid != null)
+			{
+				texGrid.destroy();
+			}
+
+			texGrid = null;
+		}
+	   #endregion
+
+		#region A
+
+	   public void AddVoxel(int x, int y, int z, Voxel item)
+	   {
+		  madata[iCurrTS][z, y, x] = item;
+	   }
+		#endregion
+
+		#region G
+
+	   public Voxel GetVoxel(int x, int y, int z)
+	   {
+		  return madata[iCurrTS][z, y, x];
+	   }
+
+	   public int GetSizeX()
+		{
+			return SX;
+		}
+
+	   public int GetSizeY()
+		{
+			return SY;
+		}
+		#endregion
+
+		#region S
+
+	   public void SetSizeX(int i)
+		{
+			SX = i;
+		}
+
+	   public void SetSizeY(int i)
+		{
+			SY = i;
+		}
+		#endregion
+
+		#region G
+
+	   public int GetSizeZ()
+		{
+			return SZ;
+		}
+
+	   public float GetRatioX()
+		{
+			return ratioX;
+		}
+
+	   public float GetRatioY()
+		{
+			return ratioY;
+		}
+
+	   public float GetRatioZ()
+		{
+			return ratioZ;
+		}
+
+	   public int GetSizeMax()
+		{
+			return SMax;
+		}
+
+	   public int GetNbAdSets()
+		{
+			return NF;
+		}
+
+	   public int GetNbTimeSteps()
+		{
+			return NT;
+		}
+		#endregion
+
+		#region S
+
+	   public void SetNbTimeSteps(int i)
+		{
+			NT = i;
+		}
+
+	   public int GetNbSelDatasets()
+		{
+			return NDS;
+		}
+
+	   public void SetNbSelDatasets(int i)
+		{
+			NDS = i;
+		}
+		#endregion
+
+		#region G
+
+	   public float GetTimeBetween()
+		{
+			return DT;
+		}
+
+	   public Texture GetTextureParameter(int index)
+		{
+			return texParameter[index];
+		}
+
+	   public Texture GetTextureVector()
+		{
+			return texVector;
+		}
+
+	   public Texture GetTextureGrid()
+		{
+			return texGrid;
+		}
+		#endregion
+
+		#region D
+
+	   public Voxel[,,] GetGrid()
+	   {
+		  return magrid;
+	   }
+		#endregion
+
+		#region G
+
+	   public Voxel[,,] GetData()
+	   {
+		  return madata[iCurrTS];
+	   }
+		#endregion
+
+		#region R
+
+	   public void ResizeDataArray(int size)
+		{
+			if (madata != null)
+			{
+				madata = null;
+			}
+
+			madata = new Voxel[size][,,];
+			Console.WriteLine("[{0}] {1}", "Flow", string.Format("Resizing Data Array: {0} ", size));
+		}
+		#endregion
+
+		#region i
+
+	   public void initialize(int _SX, int _SY, int _SZ, int _NF, int _NT, float _DT)
+		{
+			SX = _SX;
+			SY = _SY;
+			SZ = _SZ;
+
+			int max;
+			if (_SY > _SZ)
+			{
+				max = _SY;
+			}
+			else
+			{
+				max = _SZ;
+			}
+
+			int size;
+			if (_SX > max)
+			{
+				size = _SX;
+			}
+			else
+			{
+				if (_SY > _SZ)
+				{
+					max = _SY;
+				}
+				else
+				{
+					max = _SZ;
+				}
+
+				size = max;
+			}
+
+			SMax = size;
+			NF = _NF;
+			NT = _NT;
+			DT = _DT;
+			iCurrTS = 0;
+			NDS = 0;
+
+			float max2 = size;
+			ratioX = (float)_SX / max2;
+			ratioY = (float)_SY / max2;
+			ratioZ = (float)_SZ / max2;
+
+			Module1.Log(LogLevel.LOG_DEBUG, "Flow", "Dataset Size X: {0} Y: {1} Z: {2} Max: {3}", _SX, _SY, _SZ, size);
+			Console.WriteLine("[{0}] {1}", "Importer", string.Format("Additional Sets: {0} Number of timesteps: {1} Timestep between steps: {2}", NF, NT, DT));
+
+			//Texture parameter
+			if (texParameter != null)
+			{
+				for (int i1 = 0; i1 < NF; i1++)
+				{
+					texParameter[i1].destroy();
+					texParameter[i1] = null;
+				}
+			}
+
+			texParameter = null;
+			texParameter = new Texture[NF];
+
+			//Texture vector
+			if (texVector != null)
+			{
+				texVector.destroy();
+			}
+
+			texVector = null;
+
+			//Texture grid
+			if (texGrid == null)
+			{
+				texGrid = new Texture2D();
+			}
+
+			//Data
+			if (madata != null)
+			{
+				madata = null;
+			}
+
+			ResizeDataArray(NT);
+
+			if (magrid != null)
+			{
+				magrid = null;
+			}
+
+			magrid = new Voxel[SX, SY, SZ];
+		}
+		#endregion
+
+		#region S
+
+	   public short SetGrid(Voxel[,,] grid)
+	   {
+		  magrid = grid;
+		  return 0;
+	   }
+
+	   public short SetData(Voxel[,,] data, int index)
+	   {
+		  Console.WriteLine("[{0}] {1}", "Flow", string.Format("Add Voxel Data at index {0} ", index));
+		  madata[index] = data;
+		  return 0;
+	   }
+
+	   public void SetRevertedGrid([MarshalAs(UnmanagedType.U1)] bool b)
+		{
+			revertedGrid = b;
+		}
+		#endregion
+
+		#region I
+
+	   [return: MarshalAs(UnmanagedType.U1)]
+	   public bool IsRevertedGrid()
+		{
+			return revertedGrid;
+		}
+		#endregion
+
+		#region S
+
+	   public void SetGridMax(float maxX, float maxY, float maxZ)
+		{
+			fmaxGridX = maxX;
+			fmaxGridY = maxY;
+			fmaxGridZ = maxZ;
+		}
+
+	   public void SetImported([MarshalAs(UnmanagedType.U1)] bool b)
+		{
+			imported = b;
+		}
+		#endregion
+
+		#region I
+
+	   [return: MarshalAs(UnmanagedType.U1)]
+	   public bool IsImported()
+		{
+			return imported;
+		}
+		#endregion
+
+		#region G
+
+	   public int GetCurrIndex()
+		{
+			return iCurrTS;
+		}
+		#endregion
+
+		#region S
+
+	   public void SetCurrIndex(int i)
+		{
+			iCurrTS = i;
+		}
+
+	   public void ResizeData(int sizeX, int sizeY)
+	   {
+		  int x, y, set;
+		  Voxel[,,] space;
+
+		  Voxel[][,,] newData = new Voxel[GetNbSelDatasets()][,,];
+		  if (newData == null)
+		  {
+			 Console.WriteLine("[{0}] {1}", "Importer", "Couldn't allocate enough memory");
+			 return;
+		  }
+
+		  Console.WriteLine("[{0}] {1}", "Importer", "Memory allocated");
+
+		  for (set = 0; set < GetNbSelDatasets(); set++)
+		  {
+			 space = new Voxel[1, sizeY, sizeX];
+			 if (space == null)
+			 {
+				Console.WriteLine("[{0}] {1}", "Importer", "Couldn't allocate enough memory");
+				return;
+			 }
+
+			 Console.WriteLine("[{0}] {1}", "Importer", "Memory allocated");
+
+			 space.Initialize();
+
+			 for (y = 0; y < sizeY; y++)
+			 {
+				for (x = 0; x < sizeX; x++)
+				{
+				   if (y < SY && x < SX)
+				   {
+					  space[0, y, x] = new Voxel(new Voxel(madata[set][0, y, x]));
+				   }
+				   else
+				   {
+					  space[0, y, x] = new Voxel(new Voxel(madata[set][0, 0, 0]));
+				   }
+				}
+			 }
+
+			 newData[set] = space;
+		  }
+
+		  madata = newData;
+
+	   }
+	   #endregion
+
+		#region R
+
+	   public void ResizeGrid(int sizeX, int sizeY)
+	   {
+		  int x, y;
+		  Voxel[,,] space;
+
+		  space = new Voxel[1, sizeY, sizeX];
+		  if (space == null)
+		  {
+			 Console.WriteLine("[{0}] {1}", "Importer", "Couldn't allocate enough memory");
+			 return;
+
+		  }
+
+		  Console.WriteLine("[{0}] {1}", "Importer", "Memory allocated");
+
+		  space.Initialize();
+
+		  for (y = 0; y < sizeY; y++)
+		  {
+			 for (x = 0; x < sizeX; x++)
+			 {
+				if (y < SY && x < SX)
+				{
+				   space[0, y, x] = new Voxel(new Voxel(magrid[0, y, x]));
+				}
+				else
+				{
+				   space[0, y, x] = new Voxel(new Voxel(magrid[0, 0, 0]));
+				}
+			 }
+		  }
+
+		  magrid = space;
+	   }
+		#endregion
+
+		#region I
+
+	   protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				_Flow();
+			}
+
+		}
+		#endregion
+
+		#region I1
+
+	   public void Dispose()
+		{
+			Dispose(true);
+
+			GC.SuppressFinalize(this);
+		}
+		#endregion
+	}
+	#endregion
+}

@@ -1,0 +1,84 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace DordaBex
+{
+	#region FrameBuffer
+
+	public class FrameBuffer : IDisposable
+	{
+	   #region p
+	   private uint Object;
+	   private Texture2D tex01;
+	   private uint buffer01;
+		#endregion
+
+		#region D
+
+	   public void drawBuffer(Texture2D texture)
+		{
+			if (texture.Equals(tex01))
+			{
+				Module1.glClearColor(0, 0, 0, 0);
+				Module1.glDrawBuffer(buffer01);
+			}
+			else
+			{
+				string sClass;
+				string sOutput;
+
+				sOutput = string.Format("Error set drawBuffer for Texture {0}", texture.GetObject());
+				sClass = "Texture";
+
+				Console.WriteLine("[{0}] {1}", sClass, sOutput);
+			}
+
+		}
+
+	   public void readBuffer(Texture2D texture)
+		{
+			if (texture.Equals(tex01))
+			{
+				Module1.glReadBuffer(buffer01);
+			}
+			else
+			{
+				string sClass;
+				string sOutput;
+
+				sOutput = string.Format("Error set drawBuffer for Texture {0}", texture.GetObject());
+				sClass = "Texture";
+				
+				Console.WriteLine("[{0}] {1}", sClass, sOutput);
+			}
+		}
+		#endregion
+
+		#region i
+
+	   private void initialize(int buffer, Texture2D texture)
+		{
+			tex01 = texture;
+			buffer01 = (uint)buffer;
+		}
+		#endregion
+
+		#region I
+
+	   protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+		}
+		#endregion
+
+		#region I1
+
+	   public void Dispose()
+		{
+			Dispose(true);
+
+			GC.SuppressFinalize(this);
+		}
+		#endregion
+	}
+	#endregion
+}

@@ -1,0 +1,143 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace DordaBex
+{
+	#region Voxel
+
+	public class Voxel : IDisposable
+	{
+	   #region p
+	   private float x;
+	   private float y;
+	   private float z;
+
+	   private float[] data;
+		#endregion
+
+		#region m
+
+	   public Voxel(Voxel tmp)
+	   {
+		  float[] sourceData = tmp.data;
+		  if (sourceData != null)
+		  {
+			 data = new float[sourceData.Length];
+			 data = sourceData;
+		  }
+		  x = tmp.x;
+		  y = tmp.y;
+		  z = tmp.z;
+	   }
+
+	   public Voxel(float _x, float _y, float _z, float[] _data)
+	   {
+		  data = new float[2];
+		  data[0] = (float)_data.GetValue(0);
+		  data[1] = (float)_data.GetValue(1);
+
+
+		  x = _x;
+		  y = _y;
+		  z = _z;
+	   }
+
+	   public Voxel(float _x, float _y, float _z)
+	   {
+		  data = null;
+		  x = _x;
+		  y = _y;
+		  z = _z;
+	   }
+
+	   public Voxel()
+	   {
+		  data = null;
+		  x = 0;
+		  y = 0;
+		  z = 0;
+	   }
+		#endregion
+
+		#region Get
+
+	   public float GetX()
+		{
+			return x;
+		}
+
+	   public float GetY()
+		{
+			return y;
+		}
+
+	   public float GetZ()
+		{
+			return z;
+		}
+
+	   public float[] GetData()
+		{
+			return data;
+		}
+
+	   public float GetData(int index)
+		{
+			float[] dataPtr = data;
+			if (dataPtr == null)
+			{
+				return 0;
+			}
+
+			if (index >= dataPtr.Length)
+			{
+				return 0;
+			}
+
+			return dataPtr[index];
+		}
+		#endregion
+
+		#region Set
+
+	   public void SetVoxel(Voxel tmp)
+	   {
+		  x = tmp.x;
+		  y = tmp.y;
+		  z = tmp.z;
+		  data = tmp.data;
+	   }
+		#endregion
+
+		#region G
+
+	   public Voxel GetVoxel()
+		{
+			return new Voxel(this);
+		}
+
+	   public Vector GetVector()
+		{
+			return new Vector(x, y, z);
+		}
+		#endregion
+
+		#region I
+
+	   protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+		}
+		#endregion
+
+		#region I1
+
+	   public void Dispose()
+		{
+			Dispose(true);
+
+			GC.SuppressFinalize(this);
+		}
+		#endregion
+	}
+	#endregion
+}

@@ -1,0 +1,13 @@
+namespace DordaBex
+{
+	public class RayCaster : Renderer
+	{
+		private Program ShaderBounding;
+		private Program ShaderRayCaster;
+		private Texture2D TextureFront;
+		private Texture2D TextureBack;
+		private uint framebuffer;
+		private int Width;
+		private int Height;
+	}
+}

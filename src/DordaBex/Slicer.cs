@@ -1,0 +1,7 @@
+namespace DordaBex
+{
+	public class Slicer : Renderer
+	{
+		private Program ShaderSlicer;
+	}
+}

@@ -1,0 +1,243 @@
+using System.Windows.Forms; using System;   
+
+namespace DordaBex
+{
+////////////////////////////////////////////////////
+	public class RendererStreamLines : Renderer
+////////////////////////////////////////////////////
+	{
+		Flow		flow;
+		Vector[]	slPoints, slVectors;
+		bool		reCompute;
+		float		minVectorLength, stepCountV, stepCountH, vecFactor;
+		bool		rungeKutta;
+		bool		evenlySpaced;
+		int		methode;
+		float		dsep, dtest;
+		int		lineWidth;
+		float		sizeDataV, sizeDataH, sizeDataMax;
+		float		minGridH, minGridV, maxGridH, maxGridV, sizeGridV, sizeGridH, sizeGridMax;
+		float		stepSizeV, stepSizeH;
+		////////////////////////////////////////////////////
+		public RendererStreamLines(TabPage Object, Flow _flow)
+		////////////////////////////////////////////////////
+		{	flow		= _flow;
+			slPoints	= new Vector[1000000];
+			slVectors	= new Vector[1000000];
+			reCompute = true;
+			SetInteractor(new Interactor(Object));
+			minVectorLength 	= 0.002f;
+			stepCountV 		= 8;
+			stepCountH 		= 8;
+			vecFactor 		= 0.01f;
+			rungeKutta 		= false;
+			evenlySpaced 	= false;
+			methode 		= 0;
+			lineWidth 		= 1;
+			dsep			= 0.5f;
+			dtest			= 0.5f; 
+		}
+
+		public override void Resize(int width, int height){}
+		////////////////////////////////////////////////////
+		////////////////////////////////////////////////////
+		public override void Update(object arg0) 
+		////////////////////////////////////////////////////
+		{
+			foreach (Control ctrl in GetInteractor().GetTab().Controls)
+			{	if (ctrl.Name == "chkTabStreamLinesEnable") bActive = ((CheckBox)ctrl).Checked;
+				if (ctrl.Name == "trbTabStreamLinesAlpha") fAlpha = ((float)(((TrackBar)ctrl).Value))/100f;
+				if (ctrl.Name == "trbTabStreamLinesVecLen" && ctrl.Equals(arg0))
+				{	{minVectorLength = ((float)(((TrackBar)ctrl).Value)) / 1000f;
+					Label vecLenLbl = (Label)GetInteractor().GetControl("lblTabStreamLinesVecLenValue");
+					if (vecLenLbl != null) vecLenLbl.Text = string.Format("{0:F3}", minVectorLength );
+					}
+					reCompute = true; break;
+				}
+				if (ctrl.Name == "trbTabStreamLinesStepY" && ctrl.Equals(arg0))
+				{	{stepCountV = ((float)(((TrackBar)ctrl).Value));
+					Label stepNoLbl = (Label)GetInteractor().GetControl("lblTabStreamLinesStepYValue");
+					if (stepNoLbl != null) stepNoLbl.Text = string.Format("{0}", stepCountV);
+					}
+					reCompute = true; break;
+				}
+				if (ctrl.Name == "trbTabStreamLinesStepX" && ctrl.Equals(arg0))
+				{	{stepCountH = ((float)(((TrackBar)ctrl).Value));
+					Label stepNoLbl = (Label)GetInteractor().GetControl("lblTabStreamLinesStepXValue");
+					if (stepNoLbl != null) stepNoLbl.Text = string.Format("{0}", stepCountH);
+					}
+					reCompute = true; break;
+				}
+				if (ctrl.Name == "trbTabStreamLinesFactor" && ctrl.Equals(arg0))
+				{	{vecFactor = ((float)(((TrackBar)ctrl).Value)) / 100f;
+					Label vecFactorLbl = (Label)GetInteractor().GetControl("lblTabStreamLinesFactorValue");
+					if (vecFactorLbl != null) vecFactorLbl.Text = string.Format("{0:F2}", vecFactor);
+					}
+					reCompute = true; break;
+				}
+				if (ctrl.Name == "trbTabStreamLinesLineW" && ctrl.Equals(arg0))
+				{	{lineWidth = ((int)(((TrackBar)ctrl).Value));
+					Label lineWLbl = (Label)GetInteractor().GetControl("lblTabStreamLinesLineWValue");
+					if (lineWLbl != null) lineWLbl.Text = string.Format("{0}", lineWidth);
+					}
+					reCompute = true; break;
+				}
+				if (ctrl.Name == "trbTabStreamLinesdsep" && ctrl.Equals(arg0))
+				{	{dsep = ((float)(((TrackBar)ctrl).Value)) / 100f;
+					Label dsepLbl = (Label)GetInteractor().GetControl("lblTabStreamLinesdsepValue");
+					if (dsepLbl != null) dsepLbl.Text = string.Format("{0:F2}", dsep);
+					}
+					reCompute = true; break;
+				}
+				if (ctrl.Name == "trbTabStreamLinesdtest" && ctrl.Equals(arg0))
+				{	{dtest = ((float)(((TrackBar)ctrl).Value)) / 100f;
+					Label dtestLbl = (Label)GetInteractor().GetControl("lblTabStreamLinesdtestValue");
+					if (dtestLbl != null) dtestLbl.Text = string.Format("{0:F2}", dtest);
+					}
+					reCompute = true; break;
+				}
+				if(ctrl.Name == "chkTabStreamLinesRungeKutta" && ctrl.Equals(arg0))
+				{
+					rungeKutta = ((CheckBox)ctrl).Checked; 
+					reCompute = true; break; 
+				}
+				if(ctrl.Name == "chkTabStreamLinesEvenlySpaced" && ctrl.Equals(arg0))
+				{
+					evenlySpaced = ((CheckBox)ctrl).Checked; 
+					reCompute = true; break; 
+				}
+				if(ctrl.Name == "cmbTabStreamLinesMethode" && ctrl.Equals(arg0))
+				{
+					methode=((ComboBox)ctrl).SelectedIndex;
+					reCompute = true; break; 
+				}
+				if(ctrl.Name == "btnTabStreamLinesUp" && ctrl.Equals(arg0)) { iIndexChanged = 1; break; }
+				if(ctrl.Name == "btnTabStreamLinesDown" && ctrl.Equals(arg0)) { iIndexChanged = -1; break; }
+			}
+		}
+		////////////////////////////////////////////////////
+		public void ReCompute(bool _recompute) {reCompute= _recompute;}
+		////////////////////////////////////////////////////
+		////////////////////////////////////////////////////
+		int FindIndexX(float s, bool r) 
+		////////////////////////////////////////////////////
+		{	int lowerBoundIdx = 0;
+			int upperBoundIdx;
+			if (r) upperBoundIdx = flow.GetSizeY()-1;
+			else   upperBoundIdx = flow.GetSizeX()-1;
+			int currentIdx=upperBoundIdx;
+			float value;
+			float value2;
+			if (r)
+			{	if (flow.GetGrid()[0, 0, 0].GetY() > s) return -1;
+				if (flow.GetGrid()[0, 0, upperBoundIdx].GetY() < s) return -1;
+			}else
+			{	if (flow.GetGrid()[0, 0, 0].GetX() > s) return -1;
+				if (flow.GetGrid()[0, 0, upperBoundIdx].GetX() < s) return -1;
+			}
+
+			for (; lowerBoundIdx <= upperBoundIdx;)
+			{	currentIdx = ((upperBoundIdx - lowerBoundIdx) / 2) + lowerBoundIdx;
+				if(r){	value = flow.GetGrid()[0, 0, currentIdx].GetY(); 
+					value2 = flow.GetGrid()[0, 0, currentIdx+1].GetY();
+				}else{  value = flow.GetGrid()[0, 0, currentIdx].GetX();
+					value2 = flow.GetGrid()[0, 0, currentIdx+1].GetX();
+				}
+				if (value <= s && value2 >= s)  return currentIdx;
+				if (value > s) { upperBoundIdx = currentIdx; } else { lowerBoundIdx = currentIdx; }
+			}
+			return -1;
+		}
+
+		////////////////////////////////////////////////////
+		int FindIndexY(float s, bool r)
+		////////////////////////////////////////////////////
+		{	int lowerBoundIdx = 0;
+			int upperBoundIdx;
+			if (r) upperBoundIdx = flow.GetSizeX()-1;
+			else   upperBoundIdx = flow.GetSizeY()-1;
+			int currentIdx=upperBoundIdx;
+			float value;
+			float value2;
+			if (r)
+			{	if (flow.GetGrid()[0, 0, 0].GetX() > s) return -1;
+				if (flow.GetGrid()[0, upperBoundIdx, 0].GetX() < s) return -1;
+			}else
+			{	if (flow.GetGrid()[0, 0, 0].GetY() > s) return -1;
+				if (flow.GetGrid()[0, upperBoundIdx, 0].GetY() < s) return -1;
+			}
+
+			for (; lowerBoundIdx < upperBoundIdx;)
+			{	currentIdx = ((upperBoundIdx - lowerBoundIdx) / 2) + lowerBoundIdx;
+		  		if(r){	value = flow.GetGrid()[0, currentIdx, 0].GetX();
+					value2 = flow.GetGrid()[0, currentIdx+1, 0].GetX();
+				}else{	value = flow.GetGrid()[0, currentIdx, 0].GetY();
+					value2 = flow.GetGrid()[0, currentIdx+1, 0].GetY();
+				}
+				if (value <= s && value2 >= s)		return currentIdx;
+				if (value > s) { upperBoundIdx = currentIdx; } else { lowerBoundIdx = currentIdx; }
+			}
+			return -1;
+		}
+		////////////////////////////////////////////////////
+		unsafe int GetVecAt(float x, float y, float *xx, float *yy, float factor, float minLength)
+		////////////////////////////////////////////////////
+		{	int xidx, yidx;
+			float sum;
+			double right, bottom;
+			float leftTop, rightTop, leftBottom, rightBottom;
+			Voxel vecLeftTop, vecLeftBottom, vecRightTop, vecRightBottom;
+
+			if (flow.IsRevertedGrid())
+			{	xidx = FindIndexY(x, true);	yidx = FindIndexX(y, true);
+			}else{	xidx = FindIndexX(x, false);	yidx = FindIndexY(y, false);
+			}
+			if (xidx >= 0 && yidx >= 0)
+			{	vecLeftBottom	= flow.GetData()[0, yidx, xidx];
+				vecRightBottom	= flow.GetData()[0, yidx, xidx + 1];
+				vecLeftTop	= flow.GetData()[0, yidx + 1, xidx];
+				vecRightTop	= flow.GetData()[0, yidx + 1, xidx + 1];
+				right	= (float)(x - flow.GetGrid()[0, yidx, xidx].GetX());
+				bottom	= (float)(y - flow.GetGrid()[0, yidx, xidx].GetY());
+				leftTop	= (float)System.Math.Sqrt((float)(right * right + bottom * bottom));
+				right	= (float)(x - flow.GetGrid()[0, yidx, xidx + 1].GetX());
+				bottom	= (float)(y - flow.GetGrid()[0, yidx, xidx + 1].GetY());
+				rightTop	= (float)System.Math.Sqrt((float)(right * right + bottom * bottom));
+				right	= (float)(x - flow.GetGrid()[0, yidx + 1, xidx].GetX());
+				bottom	= (float)(y - flow.GetGrid()[0, yidx + 1, xidx].GetY());
+				leftBottom	= (float)System.Math.Sqrt((float)(right * right + bottom * bottom));
+				right	= (float)(x - flow.GetGrid()[0, yidx + 1, xidx + 1].GetX());
+				bottom	= (float)(y - flow.GetGrid()[0, yidx + 1, xidx + 1].GetY());
+				rightBottom	= (float)System.Math.Sqrt((float)(right * right + bottom * bottom));
+				sum = (float)(rightTop + leftTop + leftBottom + rightBottom);
+				if (sum <= 0.0f) return -2;
+				*xx	= (float)((vecRightBottom.GetX()*rightTop/sum+vecLeftBottom.GetX()*leftTop/sum
+					+vecLeftTop.GetX()*leftBottom/sum + vecRightTop.GetX()*rightBottom/sum) * factor);
+				*yy = (float)((vecRightBottom.GetY()*rightTop/sum+vecLeftBottom.GetY()*leftTop/sum
+					+vecLeftTop.GetY()*leftBottom/sum+vecRightTop.GetY()*rightBottom/sum) * factor);
+				if (*xx < minLength && *yy < minLength)
+				{	float minLenNeg = -minLength;
+					if (*xx > minLenNeg && *yy > minLenNeg)
+					{	if (evenlySpaced == false) return -3;
+					}
+				}
+				return 0;
+			}
+			return -1;
+		}
+		float GetDistance(Vector a, Vector b) 
+		{	float deltaX = a.GetX() - b.GetX();
+			float deltaY = a.GetY() - b.GetY();
+			return (float)System.Math.Sqrt(deltaX*deltaX+deltaY*deltaY);
+		}
+		Vector Rotate90(Vector v) { float newX = -v.GetY();	float newY = v.GetX(); v.SetX(newX); v.SetY(newY); return v; }
+		Vector Rotate90R(Vector v) { float newX = v.GetY();	float newY = -v.GetX(); v.SetX(newX); v.SetY(newY); return v; }
+		////////////////////////////////////////////////////		
+		protected override void Dispose(System.Boolean disposing)
+		////////////////////////////////////////////////////
+		{	if (disposing)
+			{
+			} base.Dispose(disposing);
+		}
+	} // RendererStreamLines
+} // DordaBex
