@@ -261,7 +261,7 @@ namespace DordaBex {
 		/// <summary>
 		/// Perform render on attached renderers.
 		/// </summary>
-		public void Render()
+		public unsafe void Render()
 		{
 			if(maRendererList != null && makeCurrent()) {
 

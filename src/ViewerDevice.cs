@@ -26,6 +26,89 @@ namespace DordaBex {
 		[DllImport("gdi32.dll")]
 		private static extern int SwapBuffers(IntPtr hdc);
 
+		[DllImport("user32.dll")]
+		private static extern IntPtr GetDC(IntPtr hWnd);
+
+		[DllImport("gdi32.dll")]
+		private static extern int ChoosePixelFormat(IntPtr hdc, ref PIXELFORMATDESCRIPTOR ppfd);
+
+		[DllImport("gdi32.dll")]
+		private static extern int SetPixelFormat(IntPtr hdc, int format, ref PIXELFORMATDESCRIPTOR ppfd);
+
+		[DllImport("opengl32.dll")]
+		private static extern IntPtr wglCreateContext(IntPtr hdc);
+
+		[StructLayout(LayoutKind.Sequential)]
+		private struct PIXELFORMATDESCRIPTOR {
+			public short nSize, nVersion;
+			public int dwFlags;
+			public byte iPixelType, cColorBits, cRedBits, cRedShift, cGreenBits, cGreenShift, cBlueBits, cBlueShift;
+			public byte cAlphaBits, cAlphaShift, cAccumBits, cAccumRedBits, cAccumGreenBits, cAccumBlueBits, cAccumAlphaBits;
+			public byte cDepthBits, cStencilBits, cAuxBuffers, iLayerType, bReserved;
+			public int dwLayerMask, dwVisibleMask, dwDamageMask;
+		}
+
+		/// <summary>
+		/// Create the OpenGL rendering context on the control's window.
+		/// </summary>
+		protected bool CreateGLWindow(PictureBox control)
+		{
+			PIXELFORMATDESCRIPTOR pfd = new PIXELFORMATDESCRIPTOR();
+			pfd.nSize = (short)Marshal.SizeOf(pfd);
+			pfd.nVersion = 1;
+			pfd.dwFlags = 0x25;	// PFD_DRAW_TO_WINDOW | PFD_SUPPORT_OPENGL | PFD_DOUBLEBUFFER
+			pfd.cColorBits = 24;
+			pfd.cDepthBits = 16;
+
+			hWnd = control.Handle;
+
+			if((hDC = GetDC(hWnd)) == IntPtr.Zero) {
+				KillGLWindow();
+				Console.WriteLine("[{0}] {1}", "Viewer", "Can't Create A GL Device Context.");
+				return false;
+			}
+
+			int pixelFormat = ChoosePixelFormat(hDC, ref pfd);
+			if(pixelFormat == 0) {
+				KillGLWindow();
+				Console.WriteLine("[{0}] {1}", "Viewer", "Can't Find A Suitable PixelFormat.");
+				return false;
+			}
+
+			if(SetPixelFormat(hDC, pixelFormat, ref pfd) == 0) {
+				KillGLWindow();
+				Console.WriteLine("[{0}] {1}", "Viewer", "Can't Set The PixelFormat.");
+				return false;
+			}
+
+			if((hRC = wglCreateContext(hDC)) == IntPtr.Zero) {
+				KillGLWindow();
+				Console.WriteLine("[{0}] {1}", "Viewer", "Can't Create A GL Rendering Context.");
+				return false;
+			}
+
+			if(!makeCurrent()) {
+				KillGLWindow();
+				return false;
+			}
+
+			return true;
+		}
+
+		/// <summary>
+		/// First OpenGL state.
+		/// </summary>
+		protected bool InitGL()
+		{
+			Gl.glShadeModel(Gl.GL_SMOOTH);
+			Gl.glClearColor(0.0f, 0.0f, 0.0f, 0.0f);
+			Gl.glClearDepth(1.0f);
+			Gl.glEnable(Gl.GL_DEPTH_TEST);
+			Gl.glDepthFunc(Gl.GL_LEQUAL);
+
+			return true;
+		}
+
 		protected bool KillGLWindow()
 		{
 			if( hRC != IntPtr.Zero) {

@@ -30,7 +30,7 @@ namespace DordaBex
         public struct TFColorPoint
         {
             public Point point; //Position of the color/alpha-value
-            public Color color; //Color/alpha-value
+            public System.Drawing.Color color; //Color/alpha-value
 
         }
         //Structure to save the color-line in top of the interactor-window
@@ -79,13 +79,13 @@ namespace DordaBex
             aTFAlpha = new ArrayList();
             aTFPoints = new ArrayList();
             InsertPoint(20, false);
-            ChangePointColor(0, Color.Black);
+            ChangePointColor(0, System.Drawing.Color.Black);
             InsertPoint(50, false);
-            ChangePointColor(1, Color.Red);
+            ChangePointColor(1, System.Drawing.Color.Red);
             InsertPoint(150, false);
-            ChangePointColor(2, Color.Black);
+            ChangePointColor(2, System.Drawing.Color.Black);
             InsertPoint(80, true);
-            ChangePointColor(0, Color.Black);
+            ChangePointColor(0, System.Drawing.Color.Black);
             CombineArrays();
             genTexture();
         }
@@ -197,14 +197,14 @@ namespace DordaBex
          */
         public virtual void Render()
         {
-            Color bg = UIBox.BackColor;
+            System.Drawing.Color bg = UIBox.BackColor;
             UIGraphics.Clear(bg);
             if (hasAlpha && aTFAlpha != null)
             {
-                Color abg = UIABox.BackColor;
+                System.Drawing.Color abg = UIABox.BackColor;
                 UIAGraphics.Clear(abg);
             }
-            Color cbg = TFBox.BackColor;
+            System.Drawing.Color cbg = TFBox.BackColor;
             TFGraphics.Clear(cbg);
             // Size of the Rectangle/Triangles with the mouseclick in Add/Remove a point
             int PSIZE = 5;
@@ -218,23 +218,23 @@ namespace DordaBex
                 foreach (TFColorPoint t in this.aTFColor)
                 {
                     TFColorPoint TFPoint = t;
-                    Color cl;
+                    System.Drawing.Color cl;
                     if (enable)
                     {
                         cl = TFPoint.color;
                     }
                     else
                     {
-                        cl = Color.LightGray;
+                        cl = System.Drawing.Color.LightGray;
                     }
                     int p = 2 * PSIZE;
                     //Draw Rectangle
                     UIGraphics.FillRectangle(new SolidBrush(cl), TFPoint.point.X - PSIZE, PSIZE, p, p);
                     if (enable)
                     {
-                        cl = Color.Black;
+                        cl = System.Drawing.Color.Black;
                     }else{
-                        cl = Color.Gray;
+                        cl = System.Drawing.Color.Gray;
                     }
                     UIGraphics.DrawRectangle(new Pen(cl,1), TFPoint.point.X - PSIZE, PSIZE, p, p);
 
@@ -248,11 +248,11 @@ namespace DordaBex
                     p3[2] = p3_3;
                     if (enable)
                     {
-                        cl = Color.Black;
+                        cl = System.Drawing.Color.Black;
                     }
                     else
                     {
-                        cl = Color.Gray;
+                        cl = System.Drawing.Color.Gray;
                     }
                     UIGraphics.FillPolygon(new SolidBrush(cl), p3);
 
@@ -266,15 +266,15 @@ namespace DordaBex
                     foreach (TFColorPoint t in this.aTFAlpha)
                     {
                         TFColorPoint TsPoint = t;
-                        Color myColor = Color.FromArgb(255, 255 - TsPoint.color.A, 255 - TsPoint.color.A, 255 - TsPoint.color.A);
-                        Color cl = myColor;
+                        System.Drawing.Color myColor = System.Drawing.Color.FromArgb(255, 255 - TsPoint.color.A, 255 - TsPoint.color.A, 255 - TsPoint.color.A);
+                        System.Drawing.Color cl = myColor;
                         if (enable)
                         {
                             cl = myColor;
                         }
                         else
                         {
-                            cl = Color.LightGray;
+                            cl = System.Drawing.Color.LightGray;
                         }
 
                         int p = 2 * PSIZE;
@@ -282,9 +282,9 @@ namespace DordaBex
                         UIAGraphics.FillRectangle(new SolidBrush(cl), TsPoint.point.X - PSIZE, 0, p, p);
                         if (enable)
                         {
-                            cl = Color.Black;
+                            cl = System.Drawing.Color.Black;
                         }else{
-                            cl = Color.Gray;
+                            cl = System.Drawing.Color.Gray;
                         }
 
                         UIAGraphics.DrawRectangle(new Pen(cl, 1), TsPoint.point.X - PSIZE, 0, p, p);
@@ -301,11 +301,11 @@ namespace DordaBex
                         p3[2] = p3_3;
                         if (enable)
                         {
-                            cl = Color.Black;
+                            cl = System.Drawing.Color.Black;
                         }
                         else
                         {
-                            cl = Color.Gray;
+                            cl = System.Drawing.Color.Gray;
                         }
                         UIAGraphics.FillPolygon(new SolidBrush(cl), p3);
 
@@ -314,7 +314,7 @@ namespace DordaBex
             }
 
             //Set colorline-graphic at the bottom of the interactor-window
-            Color cC;
+            System.Drawing.Color cC;
             if (aTFPoints != null && aTFPoints.Count != 0)
             {
                 TFBack = ((TFColorPoint)aTFPoints[0]);
@@ -329,7 +329,7 @@ namespace DordaBex
                         {
                             Single factor = (float)(i - TFBack.point.X) / (float)(TFNext.point.X - TFBack.point.X);
                             Double invFactor = 1 - factor;
-                            cC = Color.FromArgb((int)(((float)TFNext.color.A * factor) + ((float)TFBack.color.A * invFactor)), (int)(((float)TFNext.color.R * factor) + ((float)TFBack.color.R * invFactor)), (int)(((float)TFNext.color.G * factor) + ((float)TFBack.color.G * invFactor)), (int)(((float)TFNext.color.B * factor) + ((float)TFBack.color.B * invFactor)));
+                            cC = System.Drawing.Color.FromArgb((int)(((float)TFNext.color.A * factor) + ((float)TFBack.color.A * invFactor)), (int)(((float)TFNext.color.R * factor) + ((float)TFBack.color.R * invFactor)), (int)(((float)TFNext.color.G * factor) + ((float)TFBack.color.G * invFactor)), (int)(((float)TFNext.color.B * factor) + ((float)TFBack.color.B * invFactor)));
                             TFGraphics.DrawLine(new Pen(cC, 1), i, 0, i, TFHeight);
                         }
                     }
@@ -408,7 +408,7 @@ namespace DordaBex
                                         colorDialog1.AnyColor = true;
                                         if (colorDialog1.ShowDialog() == DialogResult.OK)
                                         {
-                                            Color color = colorDialog1.Color;
+                                            System.Drawing.Color color = colorDialog1.Color;
                                             ChangePointColor(currIndex, color);
                                         }
                                         else

@@ -2,8 +2,8 @@ namespace DordaBex
 {
 	public class RayCaster : Renderer
 	{
-		private Program ShaderBounding;
-		private Program ShaderRayCaster;
+		private ShaderProgram ShaderBounding;
+		private ShaderProgram ShaderRayCaster;
 		private Texture2D TextureFront;
 		private Texture2D TextureBack;
 		private uint framebuffer;

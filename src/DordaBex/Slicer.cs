@@ -2,6 +2,6 @@ namespace DordaBex
 {
 	public class Slicer : Renderer
 	{
-		private Program ShaderSlicer;
+		private ShaderProgram ShaderSlicer;
 	}
 }

@@ -10,7 +10,7 @@ namespace DordaBex
 		public PictureBox OGLViewer;
 		public Viewer MainViewer;
 		public Viewer OrigViewer;
-		public Volume TheVolume;
+		public Flow TheVolume;
 		
 		private RadioButton rdTexFront;
 		private RadioButton rdTexBack;
@@ -19,7 +19,7 @@ namespace DordaBex
 		
 		private Container components = null;
 		
-		public fViewer(Volume _Volume, Viewer _Viewer)
+		public fViewer(Flow _Volume, Viewer _Viewer)
 		{
 			//
 			// The InitializeComponent() call is required for Windows Forms designer support.

@@ -329,6 +329,11 @@ namespace DordaBex
 			}
 		}
 
+		private void OnLoadDataClick(object sender, System.EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
 		private void OnUse3DTexture(object sender, System.EventArgs e)
 		{
 			tex3D = chkUse3DTextures.Checked;

@@ -5,7 +5,7 @@ namespace DordaBex
 	public partial class RendererBackground : Renderer
 	{
 		string 			filename;
-		Color			color;
+		System.Drawing.Color			color;
 		Texture2D		texImage;
 		Viewer			viewer;
 		public RendererBackground(TabPage Object, Viewer _viewer)
@@ -48,7 +48,7 @@ namespace DordaBex
 					imageBox.Image = System.Drawing.Image.FromFile(filename);
 					break;
 }}}}}}
-		public Color GetColor()
+		public System.Drawing.Color GetColor()
 		{	return color;
 		}
 		protected override void Dispose(System.Boolean disposing)

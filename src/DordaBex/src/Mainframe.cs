@@ -154,6 +154,14 @@ namespace DordaBex
             TheViewer.UpdateInteractor();
         }
 
+        [STAThread]
+        static void Main()
+        {
+            Mainframe frame = new Mainframe();
+            frame.initialize();
+            Application.Run(frame);
+        }
+
         public Viewer getViewer()
         {
             return TheViewer;
@@ -249,6 +257,8 @@ namespace DordaBex
 
         protected void OnResize(object sender, EventArgs e)
         {
+            if (TheViewer == null)
+                return; // Mono scales the form to its fonts inside InitializeComponent, before initialize()
             string tmstr;
             string tmstr2;
             object t1 = picViewer.ClientRectangle.Height;
@@ -382,6 +392,8 @@ namespace DordaBex
 
         protected void OnTabRenderer(object sender, EventArgs e)
         {
+            if (TheViewer == null)
+                return; // Mono fires SelectedIndexChanged when the constructor clears the tabs
             TheViewer.UpdateRenderer(TabRenderer.SelectedTab, sender);
             TheViewer.RenderInteractor(TabRenderer.SelectedTab);
             TheViewer.Render();

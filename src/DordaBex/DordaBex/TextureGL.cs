@@ -1,0 +1,62 @@
+namespace DordaBex
+{
+	#region Texture
+
+	public partial class Texture
+	{
+		#region i
+
+	   protected void initialize(uint _Type, uint _genType)
+		{
+			Type = _Type;
+			genType = _genType;
+			Module1.glGenTextures(1, out Object);
+		}
+		#endregion
+
+		#region d
+
+	   public void destroy()
+		{
+			if (Object != 0)
+			{
+				Module1.glDeleteTextures(1, ref Object);
+				Object = 0;
+			}
+		}
+		#endregion
+
+		#region b
+
+	   public void buildTextureFilter(int min, int mag)
+		{
+			bind();
+			Module1.glTexParameteri(Type, Module1.GL_TEXTURE_MIN_FILTER, min);
+			Module1.glTexParameteri(Type, Module1.GL_TEXTURE_MAG_FILTER, mag);
+			unbind();
+		}
+
+	   /// <summary>
+	   /// Fill the texture with RGBA floats (width x height x depth texels; height and depth 1 where unused).
+	   /// </summary>
+	   public void buildTexture(int width, int height, int depth, float[] rgba)
+		{
+			bind();
+			if (Is1D())
+			{
+				Module1.glTexImage1D(Type, 0, (int)Module1.GL_RGBA, width, 0, Module1.GL_RGBA, Module1.GL_FLOAT, rgba);
+			}
+			else if (Is3D())
+			{
+				Module1.glTexImage3D(Type, 0, (int)Module1.GL_RGBA, width, height, depth, 0, Module1.GL_RGBA, Module1.GL_FLOAT, rgba);
+			}
+			else
+			{
+				Module1.glTexImage2D(Type, 0, (int)Module1.GL_RGBA, width, height, 0, Module1.GL_RGBA, Module1.GL_FLOAT, rgba);
+			}
+			unbind();
+		}
+		#endregion
+	}
+	#endregion
+}

@@ -1,0 +1,107 @@
+/* Stand-in for the Windows windowing calls of ViewerDevice (user32 GetDC/ReleaseDC/DestroyWindow,
+ * gdi32 ChoosePixelFormat/SetPixelFormat/SwapBuffers, opengl32 wglCreateContext/wglMakeCurrent/
+ * wglDeleteContext), done on X11/GLX. A "window" is the X window id of the control (Mono's
+ * Control.Handle); its "device context" is a GL child window made over it, which follows its size. */
+#include <stdlib.h>
+#include <X11/Xlib.h>
+#include <X11/Xutil.h>
+#include <GL/glx.h>
+
+typedef struct { Window parent, child; XVisualInfo *vi; } DC;
+
+static Display *dpy;
+
+static Display *display(void)
+{
+	if (!dpy) { XInitThreads(); dpy = XOpenDisplay(NULL); }
+	return dpy;
+}
+
+DC *GetDC(Window hwnd)
+{
+	XWindowAttributes wa;
+	DC *dc;
+	if (!display() || !XGetWindowAttributes(dpy, hwnd, &wa)) return NULL;
+	dc = calloc(1, sizeof(DC));
+	dc->parent = hwnd;
+	dc->child = XCreateSimpleWindow(dpy, hwnd, 0, 0, wa.width > 0 ? wa.width : 1, wa.height > 0 ? wa.height : 1, 0, 0, 0);
+	XSelectInput(dpy, dc->child, 0);
+	XMapWindow(dpy, dc->child);
+	XSync(dpy, False);
+	return dc;
+}
+
+int ReleaseDC(Window hwnd, DC *dc)
+{
+	if (!dc || dc->parent != hwnd) return 0;
+	XDestroyWindow(dpy, dc->child);
+	if (dc->vi) XFree(dc->vi);
+	XSync(dpy, False);
+	free(dc);
+	return 1;
+}
+
+/* The control's window belongs to Mono: only the connection to it is closed here. */
+int DestroyWindow(Window hwnd)
+{
+	return hwnd != 0 && dpy != NULL;
+}
+
+/* The format is the X visual of the window, when it can draw OpenGL with double buffering. */
+int ChoosePixelFormat(DC *dc, const void *pfd)
+{
+	XWindowAttributes wa;
+	XVisualInfo tmpl, *vi;
+	int n, gl = 0, dbl = 0;
+	if (!dc || !XGetWindowAttributes(dpy, dc->child, &wa)) return 0;
+	tmpl.visualid = XVisualIDFromVisual(wa.visual);
+	vi = XGetVisualInfo(dpy, VisualIDMask, &tmpl, &n);
+	if (!vi) return 0;
+	glXGetConfig(dpy, vi, GLX_USE_GL, &gl);
+	glXGetConfig(dpy, vi, GLX_DOUBLEBUFFER, &dbl);
+	XFree(vi);
+	return gl && dbl ? (int)tmpl.visualid : 0;
+}
+
+int SetPixelFormat(DC *dc, int format, const void *pfd)
+{
+	XVisualInfo tmpl;
+	int n;
+	if (!dc || format == 0) return 0;
+	tmpl.visualid = (VisualID)format;
+	dc->vi = XGetVisualInfo(dpy, VisualIDMask, &tmpl, &n);
+	return dc->vi != NULL;
+}
+
+GLXContext wglCreateContext(DC *dc)
+{
+	return dc && dc->vi ? glXCreateContext(dpy, dc->vi, NULL, True) : NULL;
+}
+
+int wglMakeCurrent(DC *dc, GLXContext rc)
+{
+	XWindowAttributes pa, ca;
+	if (!dc || !rc) return display() && glXMakeCurrent(dpy, None, NULL);
+	if (XGetWindowAttributes(dpy, dc->parent, &pa) && XGetWindowAttributes(dpy, dc->child, &ca)
+		&& (pa.width != ca.width || pa.height != ca.height))
+	{
+		XResizeWindow(dpy, dc->child, pa.width, pa.height);
+		XSync(dpy, False);
+	}
+	return glXMakeCurrent(dpy, dc->child, rc);
+}
+
+int wglDeleteContext(GLXContext rc)
+{
+	if (!rc || !dpy) return 0;
+	glXDestroyContext(dpy, rc);
+	return 1;
+}
+
+int SwapBuffers(DC *dc)
+{
+	if (!dc) return 0;
+	glXSwapBuffers(dpy, dc->child);
+	XSync(dpy, False);
+	return 1;
+}
