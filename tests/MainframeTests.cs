@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Windows.Forms;
 using Xunit;
 
 namespace DordaBex.Tests
@@ -14,6 +15,23 @@ namespace DordaBex.Tests
                 Assert.Equal(2, renderers.Count);
                 Assert.IsType<RendererBackground>(renderers[0]);
                 Assert.IsType<RendererDebug>(renderers[1]);
+            }
+        }
+
+        [Fact]
+        public void DebugCrossDrawsTheAxes()
+        {
+            using (Mainframe frame = Gui.Open())
+            {
+                TabControl tabs = Gui.Field<TabControl>(frame, "TabRenderer");
+                tabs.SelectedIndex = 1;
+                Gui.Field<CheckBox>(frame, "chkTabDebugEnable").Checked = true;
+                Gui.Field<CheckBox>(frame, "chkTabDebugCross").Checked = true;
+                PictureBox viewer = Gui.Field<PictureBox>(frame, "picViewer");
+                int cx = viewer.ClientSize.Width / 2, cy = viewer.ClientSize.Height / 2;
+                Gui.Pixels(frame, 0, 0, 1, 1);
+                Assert.True(Gui.Has(Gui.Pixels(frame, cx + 40, cy - 3, 1, 7), 255, 0, 0), "red x axis");
+                Assert.True(Gui.Has(Gui.Pixels(frame, cx - 3, cy + 40, 7, 1), 0, 255, 0), "green y axis");
             }
         }
     }

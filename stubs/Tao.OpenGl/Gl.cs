@@ -13,6 +13,7 @@ namespace Tao.OpenGl
 		public const int GL_COLOR_BUFFER_BIT = 0x00004000;
 		public const int GL_DEPTH_BUFFER_BIT = 0x00000100;
 		public const int GL_DEPTH_TEST = 0x0B71;
+		public const int GL_BACK = 0x0405;
 		public const int GL_LEQUAL = 0x0203;
 		public const int GL_LINES = 0x0001;
 		public const int GL_MODELVIEW = 0x1700;
@@ -22,10 +23,12 @@ namespace Tao.OpenGl
 		public const int GL_POLYGON_OFFSET_LINE = 0x2A02;
 		public const int GL_PROJECTION = 0x1701;
 		public const int GL_QUADS = 0x0007;
+		public const int GL_RGBA = 0x1908;
 		public const int GL_SMOOTH = 0x1D01;
 		public const int GL_SRC_ALPHA = 0x0302;
 		public const int GL_SRC_ALPHA_SATURATE = 0x0308;
 		public const int GL_TEXTURE_2D = 0x0DE1;
+		public const int GL_UNSIGNED_BYTE = 0x1401;
 
 		[DllImport(LIB)] public static extern void glBegin(int mode);
 		[DllImport(LIB)] public static extern void glBindTexture(int target, int texture);
@@ -49,6 +52,8 @@ namespace Tao.OpenGl
 		[DllImport(LIB)] public static extern void glPolygonOffset(float factor, float units);
 		[DllImport(LIB)] public static extern void glPopAttrib();
 		[DllImport(LIB)] public static extern void glPushAttrib(int mask);
+		[DllImport(LIB)] public static extern void glReadBuffer(int mode);
+		[DllImport(LIB)] public static extern void glReadPixels(int x, int y, int width, int height, int format, int type, byte[] pixels);
 		[DllImport(LIB)] public static extern void glShadeModel(int mode);
 		[DllImport(LIB)] public static extern void glTexCoord2f(float s, float t);
 		[DllImport(LIB)] public static extern void glTexCoord3f(float s, float t, float r);
