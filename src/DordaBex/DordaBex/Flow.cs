@@ -309,6 +309,14 @@ namespace DordaBex
 	   }
 		#endregion
 
+		#region B
+
+	   public void buildTextures(bool is3D)
+		{
+			throw new NotImplementedException();
+		}
+		#endregion
+
 		#region R
 
 	   public void ResizeDataArray(int size)
