@@ -22,6 +22,23 @@ namespace DordaBex {
 		}
 		
 		/// <summary>
+		/// Draw the flow's grid texture on the flow's quad.
+		/// </summary>
+		public override void Render()
+		{
+			Texture texGrid;
+			if((texGrid=flow.GetTextureGrid())!=null)
+			{
+				Gl.glDisable(Gl.GL_BLEND);
+				texGrid.enable();
+				texGrid.bind();
+				renderTexturedQuad(flow);
+				texGrid.unbind();
+				texGrid.disable();
+			}
+		}
+
+		/// <summary>
 		/// On resize substitued for default value, probably unused
 		/// </summary>
 		public override void Resize(int width, int height)

@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Text;
 using System.Reflection;
 using System.Windows.Forms;
 using DordaBex;
@@ -41,6 +43,60 @@ namespace DordaBex.Tests
                 if (Math.Abs(rgba[i] - r) < 40 && Math.Abs(rgba[i + 1] - g) < 40 && Math.Abs(rgba[i + 2] - b) < 40)
                     return true;
             return false;
+        }
+
+        /// <summary>
+        /// Writes NAME.gri (sx x sy x 1 grid at (x, y, 0), nf parameters, nt steps, dt) and NAME.00000.dat,
+        /// NAME.00001.dat, ... whose voxel (step, x, y) is voxel(step, x, y): vector x, y, z, then nf values.
+        /// Returns the .gri's path.
+        /// </summary>
+        public static string WriteSet(int sx, int sy, int nf, int nt, Func<int, int, int, float[]> voxel)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "dordabex-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string gri = Path.Combine(dir, "set.gri");
+            using (BinaryWriter w = new BinaryWriter(File.Create(gri)))
+            {
+                w.Write(Encoding.ASCII.GetBytes(string.Format("SN4DB {0} {1} 1 {2} {3} 1", sx, sy, nf, nt).PadRight(40)));
+                for (int y = 0; y < sy; y++)
+                    for (int x = 0; x < sx; x++)
+                    {
+                        w.Write((float)x); w.Write((float)y); w.Write(0f);
+                    }
+            }
+            for (int t = 0; t < nt; t++)
+                using (BinaryWriter w = new BinaryWriter(File.Create(Path.Combine(dir, string.Format("set.{0:D5}.dat", t)))))
+                    for (int y = 0; y < sy; y++)
+                        for (int x = 0; x < sx; x++)
+                            foreach (float f in voxel(t, x, y))
+                                w.Write(f);
+            return gri;
+        }
+
+        /// <summary>
+        /// Imports the set as Import Data does: the grid, then every step file checked, through frmImporter's
+        /// own methods on the window's Flow; then the Data tab's handler adds the renderer tabs.
+        /// </summary>
+        public static void Import(Mainframe frame, string gri, bool tex3D)
+        {
+            using (frmImporter importer = new frmImporter(Field<Flow>(frame, "TheFlow")))
+            {
+                Field<CheckBox>(importer, "chkUse3DTextures").Checked = tex3D;
+                Call(importer, "ImportGrid", gri);
+                CheckedListBox files = Field<CheckedListBox>(importer, "chkListDatFiles");
+                string[] dats = Directory.GetFiles(Path.GetDirectoryName(gri), "*.dat");
+                Array.Sort(dats);
+                foreach (string dat in dats)
+                    files.Items.Add(dat, true);
+                Call(importer, "OnLoadDataClick", importer, EventArgs.Empty);
+            }
+            Call(frame, "OnTabData", frame, EventArgs.Empty);
+        }
+
+        /// <summary>A private method of the first commit's classes, called as the program calls it.</summary>
+        public static object Call(object owner, string name, params object[] args)
+        {
+            return owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(owner, args);
         }
 
         /// <summary>A private field of the first commit's classes, as the program holds it.</summary>

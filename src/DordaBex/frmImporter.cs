@@ -35,6 +35,7 @@ namespace DordaBex
 			memoryData = null;
 			memoryGrid = null;
 			encoding = Encoding.Unicode;
+			tex3D = chkUse3DTextures.Checked;
 		}
 
 		/// <summary>
@@ -306,7 +307,7 @@ namespace DordaBex
 			String fileWithoutPath = System.IO.Path.GetFileNameWithoutExtension(filename);
 			for(i=0; i<=theFlow.GetNbTimeSteps(); ++i)
 			{
-				additionalFNs = string.Format(@"{0}\{1}.{2:D5}.dat", path, fileWithoutPath, i);
+				additionalFNs = string.Format("{0}{1}{2}.{3:D5}.dat", path, System.IO.Path.DirectorySeparatorChar, fileWithoutPath, i);
 				if( System.IO.File.Exists(additionalFNs) )
 				{
 					found = true;
@@ -331,7 +332,20 @@ namespace DordaBex
 
 		private void OnLoadDataClick(object sender, System.EventArgs e)
 		{
-			throw new NotImplementedException();
+			int index = 0;
+			foreach (String filename in chkListDatFiles.CheckedItems)
+			{
+				if (ImportData(filename, index) == -1)
+				{
+					Console.WriteLine( "[{0}] {1}", "Importer", string.Format("Error Importing Data {0}", filename ));
+					return;
+				}
+				index++;
+			}
+			theFlow.SetNbSelDatasets(index);
+			theFlow.buildTextures(tex3D);
+			theFlow.SetImported(true);
+			Close();
 		}
 
 		private void OnUse3DTexture(object sender, System.EventArgs e)

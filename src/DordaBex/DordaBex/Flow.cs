@@ -9,6 +9,8 @@ namespace DordaBex
 	{
 		#region p
 
+	   private const int GL_LINEAR = 0x2601;
+
 	   private Voxel[][,,] madata;
 
 	   private Voxel[,,] magrid;
@@ -311,9 +313,92 @@ namespace DordaBex
 
 		#region B
 
+	   /// <summary>
+	   /// Build the textures of the selected data sets: one per additional parameter (its normalised
+	   /// value), one of the flow vectors (scaled by the longest, 0.5 at zero, length in alpha) and the
+	   /// grid's positions (scaled to its extent). 3D: one layer per selected data set, else the first.
+	   /// </summary>
 	   public void buildTextures(bool is3D)
 		{
-			throw new NotImplementedException();
+			int depth = is3D ? NDS : 1;
+			int size = SX * SY * depth * 4;
+			float[][] param = new float[NF][];
+			float[] vector = new float[size];
+			float[] grid = new float[SX * SY * 4];
+			float maxLength = 0;
+
+			for (int n = 0; n < NF; n++)
+			{
+				param[n] = new float[size];
+			}
+
+			for (int d = 0; d < depth; d++)
+			{
+				for (int y = 0; y < SY; y++)
+				{
+					for (int x = 0; x < SX; x++)
+					{
+						maxLength = Math.Max(maxLength, madata[d][0, y, x].GetVector().GetLength());
+					}
+				}
+			}
+
+			if (maxLength == 0)
+			{
+				maxLength = 1;
+			}
+
+			float minX = magrid[0, 0, 0].GetX(), maxX = minX, minY = magrid[0, 0, 0].GetY(), maxY = minY;
+			foreach (Voxel voxel in magrid)
+			{
+				minX = Math.Min(minX, voxel.GetX());
+				maxX = Math.Max(maxX, voxel.GetX());
+				minY = Math.Min(minY, voxel.GetY());
+				maxY = Math.Max(maxY, voxel.GetY());
+			}
+
+			for (int d = 0; d < depth; d++)
+			{
+				for (int y = 0; y < SY; y++)
+				{
+					for (int x = 0; x < SX; x++)
+					{
+						int i = ((d * SY + y) * SX + x) * 4;
+						Voxel voxel = madata[d][0, y, x];
+						for (int n = 0; n < NF; n++)
+						{
+							param[n][i] = param[n][i + 1] = param[n][i + 2] = voxel.GetData(n);
+							param[n][i + 3] = 1;
+						}
+
+						vector[i] = 0.5f + 0.5f * voxel.GetX() / maxLength;
+						vector[i + 1] = 0.5f + 0.5f * voxel.GetY() / maxLength;
+						vector[i + 2] = 0.5f + 0.5f * voxel.GetZ() / maxLength;
+						vector[i + 3] = voxel.GetVector().GetLength() / maxLength;
+
+						if (d == 0)
+						{
+							grid[i] = (magrid[0, y, x].GetX() - minX) / (maxX - minX);
+							grid[i + 1] = (magrid[0, y, x].GetY() - minY) / (maxY - minY);
+							grid[i + 3] = 1;
+						}
+					}
+				}
+			}
+
+			for (int n = 0; n < NF; n++)
+			{
+				texParameter[n] = is3D ? (Texture)new Texture3D() : new Texture2D();
+				texParameter[n].buildTexture(SX, SY, depth, param[n]);
+				texParameter[n].buildTextureFilter(GL_LINEAR);
+			}
+
+			texVector = is3D ? (Texture)new Texture3D() : new Texture2D();
+			texVector.buildTexture(SX, SY, depth, vector);
+			texVector.buildTextureFilter(GL_LINEAR);
+
+			texGrid.buildTexture(SX, SY, 1, grid);
+			texGrid.buildTextureFilter(GL_LINEAR);
 		}
 		#endregion
 

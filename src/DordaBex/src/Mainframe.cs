@@ -381,7 +381,7 @@ namespace DordaBex
             this.lblTabDataSXYZValue.Text = String.Format("{0}/{1}/{2}",TheFlow.GetSizeX().ToString(),TheFlow.GetSizeY().ToString(),TheFlow.GetSizeZ().ToString());
             this.lblTabDataNFValue.Text = TheFlow.GetNbAdSets().ToString();
             this.lblTabDataNTValue.Text = TheFlow.GetNbTimeSteps().ToString();
-            this.lblTabDataDTValue.Text = TheFlow.GetNbTimeSteps().ToString();
+            this.lblTabDataDTValue.Text = TheFlow.GetTimeBetween().ToString();
         }
 
         protected void OnPaint(object sender, PaintEventArgs e)

@@ -1,0 +1,60 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace DordaBex.Tests
+{
+    public class ImportTests
+    {
+        // step t, voxel (x, y): vector (1 + x, y, 0), parameters 10 * t + x and y
+        static float[] Voxel(int t, int x, int y)
+        {
+            return new float[] { 1 + x, y, 0, 10 * t + x, y };
+        }
+
+        [Fact]
+        public void ImportDataFillsTheFlowAndAddsTheTabs()
+        {
+            using (Mainframe frame = Gui.Open())
+            {
+                Gui.Import(frame, Gui.WriteSet(3, 2, 2, 2, Voxel), true);
+                Flow flow = Gui.Field<Flow>(frame, "TheFlow");
+
+                Assert.True(flow.IsImported());
+                Assert.Equal(new[] { 3, 2, 1 }, new[] { flow.GetSizeX(), flow.GetSizeY(), flow.GetSizeZ() });
+                Assert.Equal(2, flow.GetNbSelDatasets());
+                Assert.Equal(2f, flow.GetGrid()[0, 1, 2].GetX());
+                Assert.Equal(1f, flow.GetGrid()[0, 1, 2].GetY());
+                Assert.Equal(3f, flow.GetData()[0, 1, 2].GetX());
+                Assert.Equal(2f / 12f, flow.GetData()[0, 1, 2].GetData(0), 5);
+                Assert.Equal(1f, flow.GetData()[0, 1, 2].GetData(1), 5);
+                Assert.True(flow.GetTextureParameter(0).Is3D() && flow.GetTextureParameter(1).Is3D());
+                Assert.True(flow.GetTextureVector().Is3D() && flow.GetTextureGrid().Is2D());
+                Assert.NotEqual(0u, flow.GetTextureParameter(1).GetObject());
+
+                TabControl tabs = Gui.Field<TabControl>(frame, "TabRenderer");
+                Assert.Equal(new[] { "Background", "Debug", "Parameter 0", "Parameter 1", "ArrowPlot", "StreamLines" },
+                    tabs.TabPages.Cast<TabPage>().Select(p => p.Text).ToArray());
+                Assert.Equal("1", Gui.Field<Label>(frame, "lblTabDataDTValue").Text);
+                Assert.Equal(1, Gui.Field<TrackBar>(frame, "trbTabViewerCurrIndex").Maximum);
+            }
+        }
+
+        [Fact]
+        public void BadHeaderIsRefused()
+        {
+            string gri = Gui.WriteSet(3, 2, 2, 1, Voxel);
+            byte[] bytes = File.ReadAllBytes(gri);
+            bytes[0] = (byte)'X';
+            File.WriteAllBytes(gri, bytes);
+            using (Mainframe frame = Gui.Open())
+            {
+                Flow flow = Gui.Field<Flow>(frame, "TheFlow");
+                using (frmImporter importer = new frmImporter(flow))
+                    Assert.Equal((short)-1, Gui.Call(importer, "ImportGrid", gri));
+                Assert.False(flow.IsImported());
+            }
+        }
+    }
+}
