@@ -42,6 +42,24 @@ namespace DordaBex.Tests
         }
 
         [Fact]
+        public void OneParameterIn2DTexturesAddsOneParameterTab()
+        {
+            using (Mainframe frame = Gui.Open())
+            {
+                Gui.Import(frame, Gui.WriteSet(3, 2, 1, 1, (t, x, y) => new float[] { 1, 0, 0, x }), false);
+                Flow flow = Gui.Field<Flow>(frame, "TheFlow");
+
+                Assert.True(flow.IsImported());
+                Assert.Equal(1f, flow.GetData()[0, 0, 2].GetData(0), 5);
+                Assert.True(flow.GetTextureParameter(0).Is2D() && flow.GetTextureVector().Is2D());
+                TabControl tabs = Gui.Field<TabControl>(frame, "TabRenderer");
+                Assert.Equal(new[] { "Background", "Debug", "Parameter 0", "ArrowPlot", "StreamLines" },
+                    tabs.TabPages.Cast<TabPage>().Select(p => p.Text).ToArray());
+                Assert.False(Gui.Field<TrackBar>(frame, "trbTabViewerCurrIndex").Enabled);
+            }
+        }
+
+        [Fact]
         public void BadHeaderIsRefused()
         {
             string gri = Gui.WriteSet(3, 2, 2, 1, Voxel);

@@ -33,8 +33,7 @@ namespace DordaBex
 	   public Voxel(float _x, float _y, float _z, float[] _data)
 	   {
 		  data = new float[2];
-		  data[0] = (float)_data.GetValue(0);
-		  data[1] = (float)_data.GetValue(1);
+		  Array.Copy(_data, data, Math.Min(2, _data.Length));
 
 
 		  x = _x;
