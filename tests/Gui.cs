@@ -74,23 +74,34 @@ namespace DordaBex.Tests
         }
 
         /// <summary>
-        /// Imports the set as Import Data does: the grid, then every step file checked, through frmImporter's
-        /// own methods on the window's Flow; then the Data tab's handler adds the renderer tabs.
+        /// Imports the set as the Data tab's Import Data does: its dialog, driven once it is open, imports the
+        /// grid, then every step file checked, through frmImporter's own methods on the window's Flow.
         /// </summary>
         public static void Import(Mainframe frame, string gri, bool tex3D)
         {
-            using (frmImporter importer = new frmImporter(Field<Flow>(frame, "TheFlow")))
+            EventHandler drive = null;
+            drive = delegate
             {
-                Field<CheckBox>(importer, "chkUse3DTextures").Checked = tex3D;
-                Call(importer, "ImportGrid", gri);
-                CheckedListBox files = Field<CheckedListBox>(importer, "chkListDatFiles");
-                string[] dats = Directory.GetFiles(Path.GetDirectoryName(gri), "*.dat");
-                Array.Sort(dats);
-                foreach (string dat in dats)
-                    files.Items.Add(dat, true);
-                Call(importer, "OnLoadDataClick", importer, EventArgs.Empty);
-            }
-            Call(frame, "OnTabData", frame, EventArgs.Empty);
+                foreach (Form form in Application.OpenForms)
+                {
+                    frmImporter importer = form as frmImporter;
+                    if (importer == null || !importer.Visible)
+                        continue;
+                    Application.Idle -= drive;
+                    Field<CheckBox>(importer, "chkUse3DTextures").Checked = tex3D;
+                    Call(importer, "ImportGrid", gri);
+                    CheckedListBox files = Field<CheckedListBox>(importer, "chkListDatFiles");
+                    string[] dats = Directory.GetFiles(Path.GetDirectoryName(gri), "*.dat");
+                    Array.Sort(dats);
+                    foreach (string dat in dats)
+                        files.Items.Add(dat, true);
+                    Call(importer, "OnLoadDataClick", importer, EventArgs.Empty);
+                    importer.Close();
+                    return;
+                }
+            };
+            Application.Idle += drive;
+            Call(frame, "OnTabData", Field<Button>(frame, "mTabDataBtnImport"), EventArgs.Empty);
         }
 
         /// <summary>A private method of the first commit's classes, called as the program calls it.</summary>
