@@ -26,9 +26,9 @@ namespace DordaBex.Tests
                 Assert.Equal(2, flow.GetNbSelDatasets());
                 Assert.Equal(2f, flow.GetGrid()[0, 1, 2].GetX());
                 Assert.Equal(1f, flow.GetGrid()[0, 1, 2].GetY());
-                Assert.Equal(3f, flow.GetData()[0, 1, 2].GetX());
-                Assert.Equal(2f / 12f, flow.GetData()[0, 1, 2].GetData(0), 5);
-                Assert.Equal(1f, flow.GetData()[0, 1, 2].GetData(1), 5);
+                Assert.Equal(2f, flow.GetData()[0, 1, 1].GetX());
+                Assert.Equal(0.5f, flow.GetData()[0, 1, 1].GetData(0), 5);
+                Assert.Equal(1f, flow.GetData()[0, 1, 1].GetData(1), 5);
                 Assert.True(flow.GetTextureParameter(0).Is3D() && flow.GetTextureParameter(1).Is3D());
                 Assert.True(flow.GetTextureVector().Is3D() && flow.GetTextureGrid().Is2D());
                 Assert.NotEqual(0u, flow.GetTextureParameter(1).GetObject());
