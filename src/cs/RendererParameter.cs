@@ -1,4 +1,5 @@
 using System; using System.Windows.Forms; 
+using Tao.OpenGl;
 namespace DordaBex
 {
 ////////////////////////////////////////////////////
@@ -32,6 +33,21 @@ namespace DordaBex
 				if(ctrl.Name == "btnTabParam"+index+"Up" && ctrl.Equals(arg0)) { iIndexChanged = 1; break; }
 				if(ctrl.Name == "btnTabParam"+index+"Down" && ctrl.Equals(arg0)) { iIndexChanged = -1; break; }
 			}
+		}
+		////////////////////////////////////////////////////
+		public override void Render()
+		////////////////////////////////////////////////////
+		{	Gl.glActiveTexture(Gl.GL_TEXTURE0);	texFlow.bind();
+			Gl.glActiveTexture(Gl.GL_TEXTURE1);	texTransfer.bind();
+			Gl.glActiveTexture(Gl.GL_TEXTURE2);	texGrid.bind();
+			shader.bind();
+			shader.setUniform("texFlow", 0);
+			shader.setUniform("texTransfer", 1);
+			renderTexturedQuad(flow, texFlow.Is3D());
+			shader.unbind();
+			texGrid.unbind();
+			Gl.glActiveTexture(Gl.GL_TEXTURE1);	texTransfer.unbind();
+			Gl.glActiveTexture(Gl.GL_TEXTURE0);	texFlow.unbind();
 		}
 		////////////////////////////////////////////////////
 		public void initialize()

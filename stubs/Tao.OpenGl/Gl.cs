@@ -15,7 +15,9 @@ namespace Tao.OpenGl
 		public const int GL_DEPTH_TEST = 0x0B71;
 		public const int GL_BACK = 0x0405;
 		public const int GL_LEQUAL = 0x0203;
+		public const int GL_LINEAR = 0x2601;
 		public const int GL_LINES = 0x0001;
+		public const int GL_LINE_STRIP = 0x0003;
 		public const int GL_MODELVIEW = 0x1700;
 		public const int GL_ONE = 1;
 		public const int GL_ONE_MINUS_SRC_ALPHA = 0x0303;
@@ -27,9 +29,14 @@ namespace Tao.OpenGl
 		public const int GL_SMOOTH = 0x1D01;
 		public const int GL_SRC_ALPHA = 0x0302;
 		public const int GL_SRC_ALPHA_SATURATE = 0x0308;
+		public const int GL_TEXTURE0 = 0x84C0;
+		public const int GL_TEXTURE1 = 0x84C1;
+		public const int GL_TEXTURE2 = 0x84C2;
+		public const int GL_TEXTURE_1D = 0x0DE0;
 		public const int GL_TEXTURE_2D = 0x0DE1;
 		public const int GL_UNSIGNED_BYTE = 0x1401;
 
+		[DllImport(LIB)] public static extern void glActiveTexture(int texture);
 		[DllImport(LIB)] public static extern void glBegin(int mode);
 		[DllImport(LIB)] public static extern void glBindTexture(int target, int texture);
 		[DllImport(LIB)] public static extern void glBlendFunc(int sfactor, int dfactor);
@@ -43,6 +50,7 @@ namespace Tao.OpenGl
 		[DllImport(LIB)] public static extern void glEnable(int cap);
 		[DllImport(LIB)] public static extern void glEnd();
 		[DllImport(LIB)] public static extern void glFlush();
+		[DllImport(LIB)] public static extern void glGetTexImage(int target, int level, int format, int type, byte[] pixels);
 		[DllImport(LIB)] public static extern void glLineWidth(float width);
 		[DllImport(LIB)] public static extern void glLoadIdentity();
 		[DllImport(LIB)] public static extern void glMatrixMode(int mode);
@@ -51,7 +59,9 @@ namespace Tao.OpenGl
 		[DllImport(LIB)] public static extern void glPointSize(float size);
 		[DllImport(LIB)] public static extern void glPolygonOffset(float factor, float units);
 		[DllImport(LIB)] public static extern void glPopAttrib();
+		[DllImport(LIB)] public static extern void glPopMatrix();
 		[DllImport(LIB)] public static extern void glPushAttrib(int mask);
+		[DllImport(LIB)] public static extern void glPushMatrix();
 		[DllImport(LIB)] public static extern void glReadBuffer(int mode);
 		[DllImport(LIB)] public static extern void glReadPixels(int x, int y, int width, int height, int format, int type, byte[] pixels);
 		[DllImport(LIB)] public static extern void glShadeModel(int mode);
