@@ -9,6 +9,7 @@ namespace DordaBex
 	{
 		#region p
 
+	   private const int GL_NEAREST = 0x2600;
 	   private const int GL_LINEAR = 0x2601;
 
 	   private Voxel[][,,] madata;
@@ -398,7 +399,7 @@ namespace DordaBex
 			texVector.buildTextureFilter(GL_LINEAR);
 
 			texGrid.buildTexture(SX, SY, 1, grid);
-			texGrid.buildTextureFilter(GL_LINEAR);
+			texGrid.buildTextureFilter(GL_NEAREST);
 		}
 		#endregion
 
