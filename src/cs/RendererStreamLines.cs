@@ -1,4 +1,5 @@
 using System.Windows.Forms; using System;   
+using Tao.OpenGl;
 
 namespace DordaBex
 {
@@ -117,6 +118,102 @@ namespace DordaBex
 		}
 		////////////////////////////////////////////////////
 		public void ReCompute(bool _recompute) {reCompute= _recompute;}
+		////////////////////////////////////////////////////
+		public override void Render()
+		////////////////////////////////////////////////////
+		{	if (reCompute) Compute();
+			Gl.glLineWidth(lineWidth);	Gl.glPointSize(lineWidth);
+			Gl.glColor4f(1f, 1f, 1f, fAlpha);
+			for (int i = 0; slPoints[i] != null; i++)
+			{	Gl.glBegin(methode == 0 ? Gl.GL_LINE_STRIP : methode == 1 ? Gl.GL_LINES : Gl.GL_POINTS);
+				for (; slPoints[i] != null; i++)
+				{	float x = (slPoints[i].GetX() - minGridH) / sizeGridH * sizeDataH - sizeDataH / 2;
+					float y = (slPoints[i].GetY() - minGridV) / sizeGridV * sizeDataV - sizeDataV / 2;
+					Gl.glVertex2f(x, y);
+					if (methode != 1) continue;
+					float vx = slVectors[i].GetX() / sizeGridH * sizeDataH, vy = slVectors[i].GetY() / sizeGridV * sizeDataV;
+					Gl.glVertex2f(x + vx, y + vy);	Gl.glVertex2f(x + vx, y + vy);
+					Gl.glVertex2f(x + 0.7f * vx - 0.2f * vy, y + 0.7f * vy + 0.2f * vx);
+					Gl.glVertex2f(x + vx, y + vy);
+					Gl.glVertex2f(x + 0.7f * vx + 0.2f * vy, y + 0.7f * vy - 0.2f * vx);
+				}
+				Gl.glEnd();
+			}
+		}
+		////////////////////////////////////////////////////
+		void Compute()
+		////////////////////////////////////////////////////
+		{	Voxel[,,] grid = flow.GetGrid();
+			minGridH = grid[0, 0, 0].GetX();	maxGridH = grid[0, flow.GetSizeY()-1, flow.GetSizeX()-1].GetX();
+			minGridV = grid[0, 0, 0].GetY();	maxGridV = grid[0, flow.GetSizeY()-1, flow.GetSizeX()-1].GetY();
+			sizeGridH = maxGridH - minGridH;	sizeGridV = maxGridV - minGridV;	sizeGridMax = Math.Max(sizeGridH, sizeGridV);
+			sizeDataH = 2f * flow.GetRatioX();	sizeDataV = 2f * flow.GetRatioY();
+			stepSizeH = sizeGridH / stepCountH;	stepSizeV = sizeGridV / stepCountV;
+			int n = 0, q = 0;
+			for (int j = 0; j < stepCountV; j++)
+				for (int i = 0; i < stepCountH; i++)
+				{	n = Line(minGridH + (i + 0.5f) * stepSizeH, minGridV + (j + 0.5f) * stepSizeV, n);
+					for (; evenlySpaced && q < n && n < slPoints.Length - 2; q++)	// seeds beside the lines, at dsep
+						if (slPoints[q] != null)
+						{	n = Beside(slPoints[q], Rotate90(new Vector(slVectors[q])), n);
+							n = Beside(slPoints[q], Rotate90R(new Vector(slVectors[q])), n);
+						}
+				}
+			slPoints[n] = null;
+			reCompute = false;
+		}
+		////////////////////////////////////////////////////
+		int Beside(Vector p, Vector dir, int n)
+		////////////////////////////////////////////////////
+		{	dir.normalize();
+			return Line(p.GetX() + dir.GetX() * dsep * sizeGridMax, p.GetY() + dir.GetY() * dsep * sizeGridMax, n);
+		}
+		////////////////////////////////////////////////////
+		int Line(float x, float y, int n)	// a line from the seed; evenly spaced: both ways, if dsep away from all lines
+		////////////////////////////////////////////////////
+		{	int start = n;
+			if (evenlySpaced && Near(x, y, dsep * sizeGridMax, n, n, 0f)) return n;
+			n = Trace(x, y, 1f, n, start);
+			if (evenlySpaced) n = Trace(x, y, -1f, n, start);
+			return n;
+		}
+		////////////////////////////////////////////////////
+		unsafe int Trace(float x, float y, float dir, int n, int start)	// points from n on (z: the way along the line), then null; returns the next free index
+		////////////////////////////////////////////////////
+		{	float xx, yy, xm, ym, way = 0f;
+			int ret = Step(x, y, &xx, &yy);
+			if (ret == -1 || n >= slPoints.Length - 2) return n;
+			while (true)
+			{	slPoints[n] = new Vector(x, y, way);	slVectors[n++] = new Vector(xx, yy);
+				if (ret != 0 || n >= slPoints.Length - 2) break;
+				if (rungeKutta)	// midpoint
+				{	if (Step(x + dir * xx / 2, y + dir * yy / 2, &xm, &ym) != 0) break;
+					xx = xm;	yy = ym;
+				}
+				x += dir * xx;	y += dir * yy;	way += dir * vecFactor * sizeGridMax;
+				ret = Step(x, y, &xx, &yy);
+				if (ret == -1 || evenlySpaced && Near(x, y, dtest * dsep * sizeGridMax, start, n, way)) break;
+			}
+			slPoints[n++] = null;
+			return n;
+		}
+		////////////////////////////////////////////////////
+		unsafe int Step(float x, float y, float *xx, float *yy)	// evenly spaced: only the direction, vecFactor of the grid's extent long
+		////////////////////////////////////////////////////
+		{	int ret = GetVecAt(x, y, xx, yy, vecFactor, minVectorLength);
+			if (ret != 0 || !evenlySpaced) return ret;
+			Vector v = new Vector(*xx, *yy);	v.normalize();
+			*xx = v.GetX() * vecFactor * sizeGridMax;	*yy = v.GetY() * vecFactor * sizeGridMax;
+			return ret;
+		}
+		////////////////////////////////////////////////////
+		bool Near(float x, float y, float d, int start, int end, float way)	// a point of slPoints[0..end) nearer than d; of this line (from start) only 2d along it away
+		////////////////////////////////////////////////////
+		{	Vector p = new Vector(x, y);
+			for (int i = end - 1; i >= 0; i--)
+				if (slPoints[i] != null && (i < start || Math.Abs(slPoints[i].GetZ() - way) > 2 * d) && GetDistance(p, slPoints[i]) < d) return true;
+			return false;
+		}
 		////////////////////////////////////////////////////
 		////////////////////////////////////////////////////
 		int FindIndexX(float s, bool r) 
