@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Tao.OpenGl;
@@ -22,16 +21,7 @@ namespace DordaBex
 		public void genTexture()
 		////////////////////////////////////////////////////
 		{	if (texArrow == null) texArrow = new Texture2D();
-			using (Bitmap bitmap = new Bitmap(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, string.Format("Arrow{0:D2}.bmp", iArrowName))))
-			{	float[] rgba = new float[4 * bitmap.Width * bitmap.Height];
-				int i = 0;
-				for (int y = bitmap.Height - 1; y >= 0; y--)
-					for (int x = 0; x < bitmap.Width; x++)
-					{	System.Drawing.Color c = bitmap.GetPixel(x, y);
-						rgba[i++] = c.R / 255f; rgba[i++] = c.G / 255f; rgba[i++] = c.B / 255f; rgba[i++] = c.A / 255f;
-					}
-				texArrow.buildTexture(bitmap.Width, bitmap.Height, 1, rgba);
-			}
+			texArrow.buildTexture(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, string.Format("Arrow{0:D2}.bmp", iArrowName)));
 			texArrow.buildTextureFilter(Gl.GL_LINEAR);
 		}
 		////////////////////////////////////////////////////

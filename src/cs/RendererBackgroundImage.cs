@@ -1,20 +1,10 @@
-using System.Drawing;
 using Tao.OpenGl;
 namespace DordaBex
 {
 	public partial class RendererBackground
 	{
 		public void LoadTexture(string filename)
-		{	using (Bitmap bitmap = new Bitmap(filename))
-			{	float[] rgba = new float[4 * bitmap.Width * bitmap.Height];
-				int i = 0;
-				for (int y = bitmap.Height - 1; y >= 0; y--)
-					for (int x = 0; x < bitmap.Width; x++)
-					{	System.Drawing.Color c = bitmap.GetPixel(x, y);
-						rgba[i++] = c.R / 255f; rgba[i++] = c.G / 255f; rgba[i++] = c.B / 255f; rgba[i++] = c.A / 255f;
-					}
-				texImage.buildTexture(bitmap.Width, bitmap.Height, 1, rgba);
-			}
+		{	texImage.buildTexture(filename);
 			texImage.buildTextureFilter(Gl.GL_LINEAR);
 		}
 		public override void Render()

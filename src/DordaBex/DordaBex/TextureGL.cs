@@ -1,3 +1,5 @@
+using System.Drawing;
+
 namespace DordaBex
 {
 	#region Texture
@@ -55,6 +57,30 @@ namespace DordaBex
 				Module1.glTexImage2D(Type, 0, (int)Module1.GL_RGBA, width, height, 0, Module1.GL_RGBA, Module1.GL_FLOAT, rgba);
 			}
 			unbind();
+		}
+
+	   /// <summary>
+	   /// Fill the 2D texture with an image file, rows from the bottom as GL reads them.
+	   /// </summary>
+	   public void buildTexture(string fileName)
+		{
+			using (Bitmap bitmap = new Bitmap(fileName))
+			{
+				float[] rgba = new float[4 * bitmap.Width * bitmap.Height];
+				int i = 0;
+				for (int y = bitmap.Height - 1; y >= 0; y--)
+				{
+					for (int x = 0; x < bitmap.Width; x++)
+					{
+						System.Drawing.Color c = bitmap.GetPixel(x, y);
+						rgba[i++] = c.R / 255f;
+						rgba[i++] = c.G / 255f;
+						rgba[i++] = c.B / 255f;
+						rgba[i++] = c.A / 255f;
+					}
+				}
+				buildTexture(bitmap.Width, bitmap.Height, 1, rgba);
+			}
 		}
 		#endregion
 	}
