@@ -19,6 +19,7 @@ namespace Tao.OpenGl
 		public const int GL_LINES = 0x0001;
 		public const int GL_LINE_STRIP = 0x0003;
 		public const int GL_MODELVIEW = 0x1700;
+		public const int GL_NEAREST = 0x2600;
 		public const int GL_ONE = 1;
 		public const int GL_ONE_MINUS_SRC_ALPHA = 0x0303;
 		public const int GL_POINTS = 0x0000;

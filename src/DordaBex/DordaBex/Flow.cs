@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using Tao.OpenGl;
 
 namespace DordaBex
 {
@@ -8,9 +9,6 @@ namespace DordaBex
 	public class Flow : IDisposable
 	{
 		#region p
-
-	   private const int GL_NEAREST = 0x2600;
-	   private const int GL_LINEAR = 0x2601;
 
 	   private Voxel[][,,] madata;
 
@@ -391,15 +389,15 @@ namespace DordaBex
 			{
 				texParameter[n] = is3D ? (Texture)new Texture3D() : new Texture2D();
 				texParameter[n].buildTexture(SX, SY, depth, param[n]);
-				texParameter[n].buildTextureFilter(GL_LINEAR);
+				texParameter[n].buildTextureFilter(Gl.GL_LINEAR);
 			}
 
 			texVector = is3D ? (Texture)new Texture3D() : new Texture2D();
 			texVector.buildTexture(SX, SY, depth, vector);
-			texVector.buildTextureFilter(GL_LINEAR);
+			texVector.buildTextureFilter(Gl.GL_LINEAR);
 
 			texGrid.buildTexture(SX, SY, 1, grid);
-			texGrid.buildTextureFilter(GL_NEAREST);
+			texGrid.buildTextureFilter(Gl.GL_NEAREST);
 		}
 		#endregion
 
