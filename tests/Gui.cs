@@ -75,9 +75,10 @@ namespace DordaBex.Tests
 
         /// <summary>
         /// Imports the set as the Data tab's Import Data does: its dialog, driven once it is open, imports the
-        /// grid, then every step file checked, through frmImporter's own methods on the window's Flow.
+        /// grid, then (unless importData is false) every step file checked, through frmImporter's own methods
+        /// on the window's Flow; then it closes.
         /// </summary>
-        public static void Import(Mainframe frame, string gri, bool tex3D)
+        public static void Import(Mainframe frame, string gri, bool tex3D, bool importData = true)
         {
             EventHandler drive = null;
             drive = delegate
@@ -90,6 +91,11 @@ namespace DordaBex.Tests
                     Application.Idle -= drive;
                     Field<CheckBox>(importer, "chkUse3DTextures").Checked = tex3D;
                     Call(importer, "ImportGrid", gri);
+                    if (!importData)
+                    {
+                        importer.Close();
+                        return;
+                    }
                     CheckedListBox files = Field<CheckedListBox>(importer, "chkListDatFiles");
                     string[] dats = Directory.GetFiles(Path.GetDirectoryName(gri), "*.dat");
                     Array.Sort(dats);

@@ -60,6 +60,27 @@ namespace DordaBex.Tests
         }
 
         [Fact]
+        public void LaterSetsReplaceTheTabsAndTextures()
+        {
+            using (Mainframe frame = Gui.Open())
+            {
+                Flow flow = Gui.Field<Flow>(frame, "TheFlow");
+                TabControl tabs = Gui.Field<TabControl>(frame, "TabRenderer");
+                Gui.Import(frame, Gui.WriteSet(3, 2, 2, 1, Voxel), false, false);
+                Assert.False(flow.IsImported());
+                foreach (int nf in new[] { 2, 1, 2 })
+                {
+                    Gui.Import(frame, Gui.WriteSet(3 + nf, 2, nf, 1, (t, x, y) => Voxel(t, x, y).Take(3 + nf).ToArray()), false);
+                    Assert.True(flow.IsImported());
+                    Assert.Equal(string.Format("{0}/2/1", 3 + nf), Gui.Field<Label>(frame, "lblTabDataSXYZValue").Text);
+                    Assert.Equal(nf, tabs.TabPages.Cast<TabPage>().Count(p => p.Text.StartsWith("Parameter")));
+                    Assert.Equal(tabs.TabCount, frame.getViewer().GetRenderer().Count);
+                    Assert.NotEqual(0u, flow.GetTextureParameter(nf - 1).GetObject());
+                }
+            }
+        }
+
+        [Fact]
         public void BadHeaderIsRefused()
         {
             string gri = Gui.WriteSet(3, 2, 2, 1, Voxel);

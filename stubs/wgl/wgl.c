@@ -3,6 +3,7 @@
  * wglDeleteContext), done on X11/GLX. A "window" is the X window id of the control (Mono's
  * Control.Handle); its "device context" is a GL child window made over it, which follows its size. */
 #include <stdlib.h>
+#include <pthread.h>
 #include <X11/Xlib.h>
 #include <X11/Xutil.h>
 #include <GL/glx.h>
@@ -17,10 +18,34 @@ static Display *display(void)
 	return dpy;
 }
 
+/* The child's exposures go on to the control's window, so that Mono raises Paint for it as Windows
+ * does with WM_PAINT. On a connection of its own (fw->d), until the child is destroyed. */
+typedef struct { Display *d; Window parent, child; } Forward;
+
+static void *forward_exposures(void *arg)
+{
+	Forward *fw = arg;
+	XEvent ev;
+	for (;;)
+	{
+		XNextEvent(fw->d, &ev);
+		if (ev.type == DestroyNotify && ev.xdestroywindow.window == fw->child) break;
+		if (ev.type != Expose || ev.xexpose.count != 0) continue;
+		ev.xexpose.window = fw->parent;
+		XSendEvent(fw->d, fw->parent, False, ExposureMask, &ev);
+		XFlush(fw->d);
+	}
+	XCloseDisplay(fw->d);
+	free(fw);
+	return NULL;
+}
+
 DC *GetDC(Window hwnd)
 {
 	XWindowAttributes wa;
 	DC *dc;
+	Forward *fw;
+	pthread_t thread;
 	if (!display() || !XGetWindowAttributes(dpy, hwnd, &wa)) return NULL;
 	dc = calloc(1, sizeof(DC));
 	dc->parent = hwnd;
@@ -28,6 +53,16 @@ DC *GetDC(Window hwnd)
 	XSelectInput(dpy, dc->child, 0);
 	XMapWindow(dpy, dc->child);
 	XSync(dpy, False);
+	fw = calloc(1, sizeof(Forward));
+	fw->parent = hwnd;
+	fw->child = dc->child;
+	if ((fw->d = XOpenDisplay(NULL)))
+	{
+		XSelectInput(fw->d, fw->child, ExposureMask | StructureNotifyMask);
+		XSync(fw->d, False);
+		pthread_create(&thread, NULL, forward_exposures, fw);
+		pthread_detach(thread);
+	}
 	return dc;
 }
 

@@ -149,9 +149,9 @@ namespace DordaBex
 
 			if (texParameter != null)
 			{
-				for (int i = 0; i < NF; i++)
+				for (int i = 0; i < texParameter.Length; i++)
 				{
-					texParameter[i].destroy();
+					if (texParameter[i] != null) texParameter[i].destroy();
 					texParameter[i] = null;
 				}
 			}
@@ -470,9 +470,9 @@ namespace DordaBex
 			//Texture parameter
 			if (texParameter != null)
 			{
-				for (int i1 = 0; i1 < NF; i1++)
+				for (int i1 = 0; i1 < texParameter.Length; i1++)
 				{
-					texParameter[i1].destroy();
+					if (texParameter[i1] != null) texParameter[i1].destroy();
 					texParameter[i1] = null;
 				}
 			}

@@ -347,9 +347,16 @@ namespace DordaBex
                 TabRenderer.TabPages.Insert(TabRenderer.TabCount, TabRendererParam1);
                 TheViewer.add(new RendererParameter(TabRendererParam1, TheFlow, 1, picTabParam1CTF, picTabParam1TFButton, picTabParam1TFAlphaButton));
             }
-            else if (TabRenderer.TabPages.Contains(TabRendererParam1))
+            else if (TabRenderer.TabPages.Contains(TabRendererParam1) && TheFlow.GetNbAdSets() >= 2)
             {
                 ((RendererParameter)TheViewer.getActiveRenderer(this.TabRendererParam1)).initialize();
+            }
+            else if (TabRenderer.TabPages.Contains(TabRendererParam1))
+            {
+                Renderer param1 = TheViewer.getActiveRenderer(TabRendererParam1);
+                TheViewer.GetRenderer().Remove(param1);
+                param1.destroy();
+                TabRenderer.TabPages.Remove(TabRendererParam1);
             }
            
             if (TheFlow.GetNbAdSets() > 2)
