@@ -35,7 +35,7 @@ namespace DordaBex {
 		{
 			Console.WriteLine("render cr {0}   x/y {1}/{2}", iTexture,ratioX,ratioY);
 
-			Gl.glBindTexture(Gl.GL_TEXTURE_2D, 7);
+			Gl.glBindTexture(Gl.GL_TEXTURE_2D, iTexture);
 			renderTexturedQuad(1.0f, 1.0f);
 
 			Gl.glBindTexture(Gl.GL_TEXTURE_2D, 0);

@@ -67,10 +67,11 @@ namespace DordaBex {
 			mmatInteractionZoom = new Matrix();
 			mmatInteractionPan = new Matrix();
 			mmatInteractionRotate = new Matrix();
+			mmatViewingMatrix = new Matrix();
 			mvecCurrPoint = new Vector();
 			mvecPrevPoint = new Vector();
 			meInteract = ViewerInteraction.INTERACTION_NONE ;
-			maRendererList = null;
+			maRendererList = new ArrayList();
 			mbViewPerspective = true;
 			mclBackground = @object.BackColor;
 		
@@ -188,6 +189,7 @@ namespace DordaBex {
 			// only 1 renderer, destroy the first
 			foreach (Renderer iter in maRendererList) {
 				iter.destroy();
+				maRendererList.Remove(iter);
 				break;
 			}
 		}
@@ -252,7 +254,7 @@ namespace DordaBex {
 			// Inform Renderer in case size needed
 			if(maRendererList != null) {
 				foreach (Renderer iter in maRendererList) {
-					iter.Resize((int)((double)this.mfHeight), (int)((double)this.mfWidth));
+					iter.Resize((int)((double)this.mfWidth), (int)((double)this.mfHeight));
 				}
 				Render();
 			}
@@ -270,13 +272,20 @@ namespace DordaBex {
 	
 				// clear all 
 				Gl.glDisable(Gl.GL_DEPTH_TEST);
-	            
-				Gl.glClear( Gl.GL_COLOR_BUFFER_BIT | Gl.GL_DEPTH_BUFFER_BIT );
 	
 				//clear framebuffer with background color
 				Gl.glClearColor( (float)(mclBackground.R/255.0),  (float)(mclBackground.G/255.0), (float)(mclBackground.B/255.0), 1.0f);
 				
 				Gl.glClearDepth( 1.0f );
+	            
+				Gl.glClear( Gl.GL_COLOR_BUFFER_BIT | Gl.GL_DEPTH_BUFFER_BIT );
+	
+				UpdateViewMatrix();
+				
+				// reset matrix model
+				Gl.glMatrixMode( Gl.GL_MODELVIEW );
+				Gl.glLoadIdentity();
+				Gl.glMultMatrixf( mmatViewingMatrix.GetPtrToMatrix() );
 	
 				// render all
 				{
@@ -294,13 +303,6 @@ namespace DordaBex {
 						}
 					}
 				}
-				
-				UpdateViewMatrix();
-				
-				// reset matrix model
-				Gl.glMatrixMode( Gl.GL_MODELVIEW );
-				Gl.glLoadIdentity();
-				Gl.glMultMatrixf( mmatViewingMatrix.GetPtrToMatrix() );
 				
 				// blending off
 				Gl.glDisable(Gl.GL_BLEND);
@@ -388,7 +390,7 @@ namespace DordaBex {
 						Vector tmp = new Vector(vecCurrPoint);
 						tmp.op_SubtractionAssignment(mvecPrevPoint);
 						
-						Vector tmp3 = new Vector((float)(mvecCurrPoint.op_Subtraction(mvecPrevPoint).GetX()/(float)mfHeight*1.5f), (float)(-tmp.GetY()/(float)mfWidth*1.5f));
+						Vector tmp3 = new Vector((float)(mvecCurrPoint.op_Subtraction(mvecPrevPoint).GetX()/(float)mfHeight*1.5f), (float)(-tmp.GetY()/(float)mfHeight*1.5f));
 	
 						Matrix tt = new Matrix().setTranslate(tmp3);
 						
@@ -409,7 +411,7 @@ namespace DordaBex {
 				
 						Vector center = new Vector();
 				
-						float scale = (float)(tmp3.GetY() + tmp3.GetX());
+						float scale = (float)(1 - (tmp3.GetY() + tmp3.GetX()));
 				
 						Matrix t = new Matrix().setScale(scale, scale, scale, center);
 						

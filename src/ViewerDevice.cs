@@ -20,9 +20,6 @@ namespace DordaBex {
 		[DllImport("user32.dll")]
 		private static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
 
-		[DllImport("user32.dll")]
-		private static extern int DestroyWindow(IntPtr hWnd);
-
 		[DllImport("gdi32.dll")]
 		private static extern int SwapBuffers(IntPtr hdc);
 
@@ -125,13 +122,11 @@ namespace DordaBex {
 		
 			if(hDC != IntPtr.Zero && ReleaseDC(hWnd, hDC) == 0) {
 				Console.WriteLine("[{0}] {1}", "Viewer", "Release Device Context Failed.");
-				hDC = IntPtr.Zero;
 			}
+			hDC = IntPtr.Zero;
 
-			if(hWnd != IntPtr.Zero && DestroyWindow(hWnd) == 0) {
-				Console.WriteLine("[{0}] {1}", "Viewer", "Could Not Release hWnd");
-				hWnd = IntPtr.Zero;
-			}
+			// the control's window belongs to the forms framework: only its handle is let go
+			hWnd = IntPtr.Zero;
 
 			Console.WriteLine("[{0}] {1}", "Viewer", "GLWindow killed.");
 		

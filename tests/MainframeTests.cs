@@ -34,5 +34,24 @@ namespace DordaBex.Tests
                 Assert.True(Gui.Has(Gui.Pixels(frame, cx - 3, cy + 40, 7, 1), 0, 255, 0), "green y axis");
             }
         }
+
+        [Fact]
+        public void NextFrameShowsBackgroundColourAndPan()
+        {
+            using (Mainframe frame = Gui.Open())
+            {
+                Gui.Field<TabControl>(frame, "TabRenderer").SelectedIndex = 1;
+                Gui.Field<CheckBox>(frame, "chkTabDebugEnable").Checked = true;
+                Gui.Field<CheckBox>(frame, "chkTabDebugCross").Checked = true;
+                Gui.Pixels(frame, 0, 0, 1, 1);
+                frame.getViewer().SetBackgroundColor(System.Drawing.Color.Blue);
+                Assert.True(Gui.Has(Gui.Pixels(frame, 0, 0, 1, 1), 0, 0, 255), "blue background");
+                // a right drag 40 pixels to the right moves the y axis 40 * 1.5 / h units, 36 pixels at 45 degrees and 2 away
+                frame.getViewer().OnMouse(new MouseEventArgs(MouseButtons.Right, 1, 100, 100, 0), 0);
+                frame.getViewer().OnMouse(new MouseEventArgs(MouseButtons.Right, 0, 140, 100, 0), 2);
+                PictureBox viewer = Gui.Field<PictureBox>(frame, "picViewer");
+                Assert.True(Gui.Has(Gui.Pixels(frame, viewer.ClientSize.Width / 2 + 33, viewer.ClientSize.Height / 2 + 40, 7, 1), 0, 255, 0), "green y axis moved");
+            }
+        }
     }
 }

@@ -96,6 +96,18 @@ namespace DordaBex.Tests
         }
 
         [Fact]
+        public void LinearFlowBetweenNodesIsInterpolatedBilinearly()
+        {
+            // v = (1, y) on cells 1 wide: dy/dx = y, so a line from (x0, y0) follows y0 * e^(x - x0)
+            foreach (List<Vector> line in Lines(MakeFlow(3, (x, y) => new float[] { 1, y })))
+                foreach (Vector p in line)
+                {
+                    double y = line[0].GetY() * Math.Exp(p.GetX() - line[0].GetX());
+                    Assert.InRange(p.GetY(), y - 0.02 * Math.Abs(y) - 1e-3, y + 0.02 * Math.Abs(y) + 1e-3);
+                }
+        }
+
+        [Fact]
         public void ZeroFlowGivesNoLineBeyondItsSeed()
         {
             List<List<Vector>> lines = Lines(MakeFlow(21, (x, y) => new float[] { 0, 0 }));

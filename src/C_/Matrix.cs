@@ -288,39 +288,23 @@ namespace DordaBex
         //overloaded setScale
         public Matrix setScale(float fsx, float fsy, float fsz, Vector vecFixPnt)
         {
-            float x;
-            float y = 0;
-            float z;
+            // the fix point stays where it is: it is moved by fix * (1 - factor)
+            float x = (float)(vecFixPnt.GetX() * (1 - fsx));
+            float y = (float)(vecFixPnt.GetY() * (1 - fsy));
+            float z = (float)(vecFixPnt.GetZ() * (1 - fsz));
 
-            if (vecFixPnt.GetX() != 0)
-            {
-                x = (float)(vecFixPnt.GetX() * (1 - fsx));
-            }
-            else
-            {
-                x = (float)(1 - fsx);
-            }
-            if (vecFixPnt.GetX() == 0) { y = (float)(1 - fsy); };
-            if (vecFixPnt.GetX() != 0)
-            {
-                z = (float)(vecFixPnt.GetZ() * (1 - fsz));
-            }
-            else
-            {
-                z = (float)(1 - fsz);
-            }
-            m_44[0, 0] = x;
+            m_44[0, 0] = fsx;
             m_44[0, 1] = 0;
             m_44[0, 2] = 0;
-            m_44[0, 3] = 0;
+            m_44[0, 3] = x;
             m_44[1, 0] = 0;
-            m_44[1, 1] = y;
+            m_44[1, 1] = fsy;
             m_44[1, 2] = 0;
-            m_44[1, 3] = 0;
+            m_44[1, 3] = y;
             m_44[2, 0] = 0;
             m_44[2, 1] = 0;
-            m_44[2, 2] = z;
-            m_44[2, 3] = 0;
+            m_44[2, 2] = fsz;
+            m_44[2, 3] = z;
             m_44[3, 0] = 0;
             m_44[3, 1] = 0;
             m_44[3, 2] = 0;

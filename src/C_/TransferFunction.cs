@@ -177,6 +177,8 @@ namespace DordaBex
             if (disposeManagedResources)
             {
                 cleLists();
+                TFGraphics.Dispose(); UIGraphics.Dispose(); UIAGraphics.Dispose();
+                trAlpha.Dispose(); lblAlpha.Dispose(); SliderForm.Dispose();
             }
         }
 
@@ -229,14 +231,14 @@ namespace DordaBex
                     }
                     int p = 2 * PSIZE;
                     //Draw Rectangle
-                    UIGraphics.FillRectangle(new SolidBrush(cl), TFPoint.point.X - PSIZE, PSIZE, p, p);
+                    using (SolidBrush brush = new SolidBrush(cl)) UIGraphics.FillRectangle(brush, TFPoint.point.X - PSIZE, PSIZE, p, p);
                     if (enable)
                     {
                         cl = System.Drawing.Color.Black;
                     }else{
                         cl = System.Drawing.Color.Gray;
                     }
-                    UIGraphics.DrawRectangle(new Pen(cl,1), TFPoint.point.X - PSIZE, PSIZE, p, p);
+                    using (Pen pen = new Pen(cl,1)) UIGraphics.DrawRectangle(pen, TFPoint.point.X - PSIZE, PSIZE, p, p);
 
                     //Draw Triangle downside
                     Point[] p3 = new Point[3];
@@ -254,7 +256,7 @@ namespace DordaBex
                     {
                         cl = System.Drawing.Color.Gray;
                     }
-                    UIGraphics.FillPolygon(new SolidBrush(cl), p3);
+                    using (SolidBrush brush = new SolidBrush(cl)) UIGraphics.FillPolygon(brush, p3);
 
                 }
             }
@@ -279,7 +281,7 @@ namespace DordaBex
 
                         int p = 2 * PSIZE;
                         //Draw rectangle
-                        UIAGraphics.FillRectangle(new SolidBrush(cl), TsPoint.point.X - PSIZE, 0, p, p);
+                        using (SolidBrush brush = new SolidBrush(cl)) UIAGraphics.FillRectangle(brush, TsPoint.point.X - PSIZE, 0, p, p);
                         if (enable)
                         {
                             cl = System.Drawing.Color.Black;
@@ -287,7 +289,7 @@ namespace DordaBex
                             cl = System.Drawing.Color.Gray;
                         }
 
-                        UIAGraphics.DrawRectangle(new Pen(cl, 1), TsPoint.point.X - PSIZE, 0, p, p);
+                        using (Pen pen = new Pen(cl, 1)) UIAGraphics.DrawRectangle(pen, TsPoint.point.X - PSIZE, 0, p, p);
 
 
                         //Draw Triangle upside
@@ -307,7 +309,7 @@ namespace DordaBex
                         {
                             cl = System.Drawing.Color.Gray;
                         }
-                        UIAGraphics.FillPolygon(new SolidBrush(cl), p3);
+                        using (SolidBrush brush = new SolidBrush(cl)) UIAGraphics.FillPolygon(brush, p3);
 
                     }
                 }
@@ -319,7 +321,7 @@ namespace DordaBex
             {
                 TFBack = ((TFColorPoint)aTFPoints[0]);
                 int p = TFBack.point.X;
-                TFGraphics.FillRectangle(new SolidBrush(TFBack.color), 0, 0, p, TFHeight);
+                using (SolidBrush brush = new SolidBrush(TFBack.color)) TFGraphics.FillRectangle(brush, 0, 0, p, TFHeight);
                 foreach ( TFColorPoint t in this.aTFPoints)
                 {
                     TFNext = t;
@@ -330,12 +332,12 @@ namespace DordaBex
                             Single factor = (float)(i - TFBack.point.X) / (float)(TFNext.point.X - TFBack.point.X);
                             Double invFactor = 1 - factor;
                             cC = System.Drawing.Color.FromArgb((int)(((float)TFNext.color.A * factor) + ((float)TFBack.color.A * invFactor)), (int)(((float)TFNext.color.R * factor) + ((float)TFBack.color.R * invFactor)), (int)(((float)TFNext.color.G * factor) + ((float)TFBack.color.G * invFactor)), (int)(((float)TFNext.color.B * factor) + ((float)TFBack.color.B * invFactor)));
-                            TFGraphics.DrawLine(new Pen(cC, 1), i, 0, i, TFHeight);
+                            using (Pen pen = new Pen(cC, 1)) TFGraphics.DrawLine(pen, i, 0, i, TFHeight);
                         }
                     }
                     TFBack = TFNext;
                 }
-                TFGraphics.FillRectangle(new SolidBrush(TFNext.color), TFNext.point.X, 0, TFWidth, TFHeight);
+                using (SolidBrush brush = new SolidBrush(TFNext.color)) TFGraphics.FillRectangle(brush, TFNext.point.X, 0, TFWidth, TFHeight);
             }
         }
 
@@ -406,7 +408,9 @@ namespace DordaBex
                                         colorDialog1.SolidColorOnly = false;
                                         colorDialog1.AllowFullOpen = true;
                                         colorDialog1.AnyColor = true;
-                                        if (colorDialog1.ShowDialog() == DialogResult.OK)
+                                        DialogResult result = colorDialog1.ShowDialog();
+                                        colorDialog1.Dispose();
+                                        if (result == DialogResult.OK)
                                         {
                                             System.Drawing.Color color = colorDialog1.Color;
                                             ChangePointColor(currIndex, color);

@@ -45,6 +45,7 @@ namespace DordaBex
 {					PictureBox imageBox = (PictureBox)GetInteractor().GetControl("picTabBackgdImage");
 					if(imageBox!=null)
 {					imageBox.SizeMode = PictureBoxSizeMode.StretchImage;
+					if(imageBox.Image != null) imageBox.Image.Dispose();
 					imageBox.Image = System.Drawing.Image.FromFile(filename);
 					break;
 }}}}}}

@@ -69,7 +69,8 @@ namespace DordaBex
 		protected override void Dispose(System.Boolean disposing)
 		////////////////////////////////////////////////////
 		{	if (disposing)
-			{
+			{	RendererCoord.Dispose();	RendererFlowGrid.Dispose();
+				RendererFlowTexture.Dispose();	RendererFlowGridTexture.Dispose();
 			} base.Dispose(disposing);
 		}
 	} // RendererDebug

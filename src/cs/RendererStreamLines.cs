@@ -296,22 +296,23 @@ namespace DordaBex
 				vecRightTop	= flow.GetData()[0, yidx + 1, xidx + 1];
 				right	= (float)(x - flow.GetGrid()[0, yidx, xidx].GetX());
 				bottom	= (float)(y - flow.GetGrid()[0, yidx, xidx].GetY());
-				leftTop	= (float)System.Math.Sqrt((float)(right * right + bottom * bottom));
+				leftTop	= (float)System.Math.Abs(right * bottom);
 				right	= (float)(x - flow.GetGrid()[0, yidx, xidx + 1].GetX());
 				bottom	= (float)(y - flow.GetGrid()[0, yidx, xidx + 1].GetY());
-				rightTop	= (float)System.Math.Sqrt((float)(right * right + bottom * bottom));
+				rightTop	= (float)System.Math.Abs(right * bottom);
 				right	= (float)(x - flow.GetGrid()[0, yidx + 1, xidx].GetX());
 				bottom	= (float)(y - flow.GetGrid()[0, yidx + 1, xidx].GetY());
-				leftBottom	= (float)System.Math.Sqrt((float)(right * right + bottom * bottom));
+				leftBottom	= (float)System.Math.Abs(right * bottom);
 				right	= (float)(x - flow.GetGrid()[0, yidx + 1, xidx + 1].GetX());
 				bottom	= (float)(y - flow.GetGrid()[0, yidx + 1, xidx + 1].GetY());
-				rightBottom	= (float)System.Math.Sqrt((float)(right * right + bottom * bottom));
+				rightBottom	= (float)System.Math.Abs(right * bottom);
 				sum = (float)(rightTop + leftTop + leftBottom + rightBottom);
 				if (sum <= 0.0f) return -2;
-				*xx	= (float)((vecRightBottom.GetX()*rightTop/sum+vecLeftBottom.GetX()*leftTop/sum
-					+vecLeftTop.GetX()*leftBottom/sum + vecRightTop.GetX()*rightBottom/sum) * factor);
-				*yy = (float)((vecRightBottom.GetY()*rightTop/sum+vecLeftBottom.GetY()*leftTop/sum
-					+vecLeftTop.GetY()*leftBottom/sum+vecRightTop.GetY()*rightBottom/sum) * factor);
+				// bilinear: each corner weighted by the area between the point and the opposite corner
+				*xx	= (float)((vecRightBottom.GetX()*leftBottom/sum+vecLeftBottom.GetX()*rightBottom/sum
+					+vecLeftTop.GetX()*rightTop/sum + vecRightTop.GetX()*leftTop/sum) * factor);
+				*yy = (float)((vecRightBottom.GetY()*leftBottom/sum+vecLeftBottom.GetY()*rightBottom/sum
+					+vecLeftTop.GetY()*rightTop/sum+vecRightTop.GetY()*leftTop/sum) * factor);
 				if (*xx < minLength && *yy < minLength)
 				{	float minLenNeg = -minLength;
 					if (*xx > minLenNeg && *yy > minLenNeg)

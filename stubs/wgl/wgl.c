@@ -1,4 +1,4 @@
-/* Stand-in for the Windows windowing calls of ViewerDevice (user32 GetDC/ReleaseDC/DestroyWindow,
+/* Stand-in for the Windows windowing calls of ViewerDevice (user32 GetDC/ReleaseDC,
  * gdi32 ChoosePixelFormat/SetPixelFormat/SwapBuffers, opengl32 wglCreateContext/wglMakeCurrent/
  * wglDeleteContext), done on X11/GLX. A "window" is the X window id of the control (Mono's
  * Control.Handle); its "device context" is a GL child window made over it, which follows its size. */
@@ -74,12 +74,6 @@ int ReleaseDC(Window hwnd, DC *dc)
 	XSync(dpy, False);
 	free(dc);
 	return 1;
-}
-
-/* The control's window belongs to Mono: only the connection to it is closed here. */
-int DestroyWindow(Window hwnd)
-{
-	return hwnd != 0 && dpy != NULL;
 }
 
 /* The format is the X visual of the window, when it can draw OpenGL with double buffering. */
