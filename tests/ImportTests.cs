@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -38,6 +39,19 @@ namespace DordaBex.Tests
                     tabs.TabPages.Cast<TabPage>().Select(p => p.Text).ToArray());
                 Assert.Equal("1", Gui.Field<Label>(frame, "lblTabDataDTValue").Text);
                 Assert.Equal(1, Gui.Field<TrackBar>(frame, "trbTabViewerCurrIndex").Maximum);
+            }
+        }
+
+        [Fact]
+        public void ImportLeavesTheSetsFilesFree()
+        {
+            string gri = Gui.WriteSet(3, 2, 2, 2, Voxel);
+            using (Mainframe frame = Gui.Open())
+            {
+                GC.Collect(); // a stream left open is closed only when it is collected: none during the import
+                Gui.Import(frame, gri, false);
+                foreach (string file in Directory.GetFiles(Path.GetDirectoryName(gri)))
+                    File.Open(file, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
             }
         }
 

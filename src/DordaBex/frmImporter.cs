@@ -181,13 +181,14 @@ namespace DordaBex
 				Console.WriteLine( "[{0}] {1}", "Importer", string.Format("No additional Data in datafile. NF:{0}", 0));
 				return(-1);
 			}
+			BinaryReader reader = null;
 			try
 			{
 				sx = _theFlow.GetSizeX();
 				sy = _theFlow.GetSizeY();
 				sz = _theFlow.GetSizeZ();
 
-				BinaryReader reader = new BinaryReader(new FileStream(filename, FileMode.Open), encoding);
+				reader = new BinaryReader(new FileStream(filename, FileMode.Open), encoding);
 
 				Module1.Log( LogLevel.SYSTEM, "Importer", "Loading Data {0}", filename );
 				Voxel[,,] data = new Voxel[sz,sy,sx];
@@ -264,6 +265,11 @@ namespace DordaBex
 				string text = string.Format("Error loading file: \"{0}\" ", e.Message);
 				Console.WriteLine( "[{0}] {1}", "Importer", text );
 				return( -1 );
+			}
+			finally
+			{
+				if(reader != null)
+					reader.Close();
 			}
 			return(0);
 		}
