@@ -507,7 +507,7 @@ namespace DordaBex
 				magrid = null;
 			}
 
-			magrid = new Voxel[SX, SY, SZ];
+			magrid = new Voxel[SZ, SY, SX];
 		}
 		#endregion
 
