@@ -70,7 +70,7 @@ namespace DordaBex
 			/*number of attributes to display */
 			int nf;
 			float x, y, z, maxx, maxy, maxz;
-			FileStream fs;
+			FileStream fs = null;
 			BinaryReader reader;
 			String info;
 
@@ -153,6 +153,11 @@ namespace DordaBex
 				string text = string.Format("Error loading file: \"{0}\" ", e.Message);
 				Console.WriteLine( "[{0}] {1}", "Importer", text );
 				return( -1 );
+			}
+			finally
+			{
+				if(fs != null)
+					fs.Close();
 			}
 
 			return(0);
