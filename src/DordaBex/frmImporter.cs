@@ -209,6 +209,7 @@ namespace DordaBex
 				float[] datamaxs, datamins;
 				dat = new float[nf];datamaxs = new float[nf];datamins = new float[nf];
 				datamaxs.Initialize();datamins.Initialize();
+				for(int n=0; n<nf; ++n) { datamaxs[n] = float.MinValue; datamins[n] = float.MaxValue; }
 
 				for(int k=0; k<sz; k++)
 				{
