@@ -250,7 +250,7 @@ namespace DordaBex
 							gridz = data[k,j,i].GetZ();
 							for(int n=0; n<nf; ++n)
 							{
-								dat[n] = (data[k,j,i].GetData(n) - datamins[n])/(datamaxs[n] - datamins[n]);
+								dat[n] = datamaxs[n] > datamins[n] ? (data[k,j,i].GetData(n) - datamins[n])/(datamaxs[n] - datamins[n]) : 0;
 								if( dat[n] > datarangesmax[n] )
 									datarangesmax[n] = dat[n];
 								if( dat[n] < datarangesmin[n] )
