@@ -312,8 +312,11 @@ namespace DordaBex
 				if(ImportGrid(filename) == -1)
 				{
 					Console.WriteLine( "[{0}] {1}", "Importer", string.Format("Error Importing Grid {0}", filename ));
+					return;
 				}
 			}
+			else
+				return;
 
 			String path = System.IO.Path.GetDirectoryName(filename);
 			String fileWithoutPath = System.IO.Path.GetFileNameWithoutExtension(filename);
