@@ -133,7 +133,7 @@ namespace DordaBex
 								maxz = z;
 							grid[k,j,i] = new Voxel(x, y, z);
 						}
-						Module1.Progress( LogLevel.VERBOSE, "Importer", "Reading Grid", (int)(((float)(j*k)/(float)(sz*sy))*(float)100) );
+						Module1.Progress( LogLevel.VERBOSE, "Importer", "Reading Grid", (int)(((float)(k*sy+j)/(float)(sz*sy))*(float)100) );
 					}
 				}
 				theFlow.SetGridMax(maxx, maxy, maxz);
@@ -230,7 +230,7 @@ namespace DordaBex
 							}
 							data[k,j,i] = new Voxel(gridx, gridy, gridz, dat);
 						}
-						Module1.Progress( LogLevel.VERBOSE, "Importer", "Reading Data", (int)(((float)(j*k)/(float)(sz*sy))*(float)100)	);
+						Module1.Progress( LogLevel.VERBOSE, "Importer", "Reading Data", (int)(((float)(k*sy+j)/(float)(sz*sy))*(float)100)	);
 					}
 				}
 				Module1.Log( LogLevel.VERBOSE, "Importer", "Reading Data 100%");
@@ -258,7 +258,7 @@ namespace DordaBex
 							}
 							data[k,j,i] = new Voxel(gridx, gridy, gridz, dat);
 						}
-						Module1.Progress( LogLevel.VERBOSE, "Importer", "Resizing Data", (int)(((float)(j*k)/(float)(sz*sy))*(float)100)	);
+						Module1.Progress( LogLevel.VERBOSE, "Importer", "Resizing Data", (int)(((float)(k*sy+j)/(float)(sz*sy))*(float)100)	);
 					}
 				}
 				Module1.Log( LogLevel.VERBOSE, "Importer", "Resizing Data 100%");
