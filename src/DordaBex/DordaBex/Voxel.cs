@@ -23,7 +23,7 @@ namespace DordaBex
 		  if (sourceData != null)
 		  {
 			 data = new float[sourceData.Length];
-			 data = sourceData;
+			 Array.Copy(sourceData, data, sourceData.Length);
 		  }
 		  x = tmp.x;
 		  y = tmp.y;
