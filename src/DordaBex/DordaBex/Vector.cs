@@ -52,7 +52,11 @@ namespace DordaBex
 
 	   public Vector op_Assign(Vector other)
 		{
-			return new Vector(other.x, other.y, other.z);
+			x = other.x;
+			y = other.y;
+			z = other.z;
+
+			return this;
 		}
 		#endregion
 
