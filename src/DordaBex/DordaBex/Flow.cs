@@ -49,7 +49,7 @@ namespace DordaBex
 			string sClass;
 			string sOutput;
 
-			if (NF == 0 && NT == 0 && DT == 0 && SMax == 0)
+			if (NF == 0 || NT == 0 || DT == 0 || SMax == 0)
 			{
 				sOutput = string.Format("Invalid Environment for Flow: sx:{0} sy:{1} sz:{2} nf:{3} nt:{4} dt:{5}", SX, SY, SZ, NF, NT, DT);
 				sClass = "Flow";
@@ -58,7 +58,7 @@ namespace DordaBex
 				return false;
 			}
 
-			if (magrid != null)
+			if (magrid == null)
 			{
 				sOutput = string.Format("Invalid Environment for Flow: GridData:{0} ", magrid);
 				sClass = "Flow";
@@ -67,7 +67,7 @@ namespace DordaBex
 				return false;
 			}
 
-			if (madata != null)
+			if (madata == null)
 			{
 				sOutput = string.Format("Invalid Environment for Flow: Data:{0} ", madata);
 				sClass = "Flow";
