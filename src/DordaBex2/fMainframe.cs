@@ -131,13 +131,13 @@ namespace DordaBex
 						{
 							Color SelectedColor = dialog.Color;
 							TheInteractor.getColorTransferFunction().ChangePointColor(ColorPointIndex, SelectedColor);
-							dialog.Dispose();
 							Refresh();
 							TheInteractor.Render();
 							TheInteractor.getColorTransferFunction().UpdateColorArray();
 							TheViewer.Render();
 							TheInteractor.getColorTransferFunction().updated = false;
 						}
+						dialog.Dispose();
 					}
 				}
 				else
