@@ -464,7 +464,7 @@ namespace DordaBex
 			ratioY = (float)_SY / max2;
 			ratioZ = (float)_SZ / max2;
 
-			Module1.Log(LogLevel.LOG_DEBUG, "Flow", "Dataset Size X: {0} Y: {1} Z: {2} Max: {3}", _SX, _SY, _SZ, size);
+			Globals.Log(LogLevel.LOG_DEBUG, "Flow", "Dataset Size X: {0} Y: {1} Z: {2} Max: {3}", _SX, _SY, _SZ, size);
 			Console.WriteLine("[{0}] {1}", "Importer", string.Format("Additional Sets: {0} Number of timesteps: {1} Timestep between steps: {2}", NF, NT, DT));
 
 			//Texture parameter

@@ -19,8 +19,8 @@ namespace DordaBex
 		{
 			if (texture.Equals(tex01))
 			{
-				Module1.glClearColor(0, 0, 0, 0);
-				Module1.glDrawBuffer(buffer01);
+				Globals.glClearColor(0, 0, 0, 0);
+				Globals.glDrawBuffer(buffer01);
 			}
 			else
 			{
@@ -39,7 +39,7 @@ namespace DordaBex
 		{
 			if (texture.Equals(tex01))
 			{
-				Module1.glReadBuffer(buffer01);
+				Globals.glReadBuffer(buffer01);
 			}
 			else
 			{

@@ -143,7 +143,7 @@ namespace DordaBex
             if (TheViewer == null)
             {
                 Console.WriteLine("[{0}] {1}", "Mainframe", "Can't init viewer");
-                Module1.exit(-1);
+                Globals.exit(-1);
             }
 
             TabRenderer.TabPages.Insert(0, TabRendererBackgd);
@@ -430,7 +430,7 @@ namespace DordaBex
                 {
                     
                     TabPage gtab = ren.GetInteractor().GetTab();
-                    Module1.Log(LogLevel.DEBUG, "WW", "Tab {0}", gtab.Name);
+                    Globals.Log(LogLevel.DEBUG, "WW", "Tab {0}", gtab.Name);
                     int direction = ren.GetIndexChanged();
                     if (direction == 0)
                     {

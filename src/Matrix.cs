@@ -138,7 +138,7 @@ namespace DordaBex
         //
         public unsafe float* GetPtrToMatrix()
         {
-            float* m44 = (float*)Module1.adx(64u);
+            float* m44 = (float*)Globals.malloc(64u);
             m44[0 * 4 + 0] = m_44[0, 0];
             m44[1 * 4 + 0] = m_44[0, 1];
             m44[2 * 4 + 0] = m_44[0, 2];

@@ -49,7 +49,7 @@ namespace DordaBex
 			if (shader != null) shader.destroy();
 			if (texFlow.Is3D()) { shader = new ShaderProgram(new ShaderVertex ("RendererArrowPlotVertex.glsl"), new ShaderFragment("RendererArrowPlotFragment3D.glsl")); add(shader);
 			} else if (texFlow.Is2D()) { shader = new ShaderProgram(new ShaderVertex ("RendererArrowPlotVertex.glsl"), new ShaderFragment("RendererArrowPlotFragment2D.glsl")); add(shader);
-			} else { System.Console.WriteLine("[{0}] {1}", "RendererArrowPlot", "Texture Flow has the wrong Type" ); Module1.exit(-1);
+			} else { System.Console.WriteLine("[{0}] {1}", "RendererArrowPlot", "Texture Flow has the wrong Type" ); Globals.exit(-1);
 			}
 		}
 		////////////////////////////////////////////////////		

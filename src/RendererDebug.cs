@@ -26,24 +26,24 @@ namespace DordaBex
 		////////////////////////////////////////////////////
 		{ Console.WriteLine("render cr {0} te {1} gr {2}  alpha {3}",bCross,bTexture, bGrid,GetAlpha());
 			if(bCross)
-			{	Module1.glPushAttrib(GL_ALL_ATTRIB_BITS);
+			{	Globals.glPushAttrib(GL_ALL_ATTRIB_BITS);
 				RendererCoord.Render();
-				Module1.glPopAttrib();
+				Globals.glPopAttrib();
 			}
 			if(bTexture)
-			{	Module1.glPushAttrib(GL_ALL_ATTRIB_BITS);
+			{	Globals.glPushAttrib(GL_ALL_ATTRIB_BITS);
 				RendererFlowTexture.Render();
-				Module1.glPopAttrib();
+				Globals.glPopAttrib();
 			}
 			if(bGrid)
-			{	Module1.glPushAttrib(GL_ALL_ATTRIB_BITS);
+			{	Globals.glPushAttrib(GL_ALL_ATTRIB_BITS);
 				RendererFlowGrid.Render();
-				Module1.glPopAttrib();
+				Globals.glPopAttrib();
 			}
 			if(bGridTexture)
-			{	Module1.glPushAttrib(GL_ALL_ATTRIB_BITS);
+			{	Globals.glPushAttrib(GL_ALL_ATTRIB_BITS);
 				RendererFlowGridTexture.Render();
-				Module1.glPopAttrib();
+				Globals.glPopAttrib();
 			}
 		}
 		////////////////////////////////////////////////////

@@ -66,7 +66,7 @@ namespace DordaBex
 				add(shader);
 } 			else
 			{Console.WriteLine("[{0}] {1}", "RendererParameter", "Texture Flow has the wrong Type" );
-				Module1.exit(-1);
+				Globals.exit(-1);
 			}
 		}
 		////////////////////////////////////////////////////		

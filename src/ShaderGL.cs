@@ -13,7 +13,7 @@ namespace DordaBex
 
 	   protected void initialize()
 		{
-			Object = Module1.glCreateShader(Type);
+			Object = Globals.glCreateShader(Type);
 		}
 		#endregion
 
@@ -26,16 +26,16 @@ namespace DordaBex
 		{
 			Name = fileName;
 			string source = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fileName));
-			Module1.glShaderSource(Object, 1, new string[] { source }, null);
-			Module1.glCompileShader(Object);
+			Globals.glShaderSource(Object, 1, new string[] { source }, null);
+			Globals.glCompileShader(Object);
 
 			int status;
-			Module1.glGetShaderiv(Object, Module1.GL_COMPILE_STATUS, out status);
+			Globals.glGetShaderiv(Object, Globals.GL_COMPILE_STATUS, out status);
 			if (status == 0)
 			{
 				StringBuilder log = new StringBuilder(4096);
 				int length;
-				Module1.glGetShaderInfoLog(Object, log.Capacity, out length, log);
+				Globals.glGetShaderInfoLog(Object, log.Capacity, out length, log);
 				Console.WriteLine("[{0}] {1}", "Shader", string.Format("Error compiling {0}: {1}", Name, log));
 			}
 		}
@@ -47,7 +47,7 @@ namespace DordaBex
 		{
 			if (Object != 0)
 			{
-				Module1.glDeleteShader(Object);
+				Globals.glDeleteShader(Object);
 				Object = 0;
 			}
 		}
@@ -85,7 +85,7 @@ namespace DordaBex
 
 	   private void initialize()
 		{
-			Object = Module1.glCreateProgram();
+			Object = Globals.glCreateProgram();
 			ShaderList = new ArrayList();
 		}
 		#endregion
@@ -94,7 +94,7 @@ namespace DordaBex
 
 	   public void attach(Shader shader)
 		{
-			Module1.glAttachShader(Object, shader.GetObject());
+			Globals.glAttachShader(Object, shader.GetObject());
 			ShaderList.Add(shader);
 		}
 		#endregion
@@ -103,15 +103,15 @@ namespace DordaBex
 
 	   public void link()
 		{
-			Module1.glLinkProgram(Object);
+			Globals.glLinkProgram(Object);
 
 			int status;
-			Module1.glGetProgramiv(Object, Module1.GL_LINK_STATUS, out status);
+			Globals.glGetProgramiv(Object, Globals.GL_LINK_STATUS, out status);
 			if (status == 0)
 			{
 				StringBuilder log = new StringBuilder(4096);
 				int length;
-				Module1.glGetProgramInfoLog(Object, log.Capacity, out length, log);
+				Globals.glGetProgramInfoLog(Object, log.Capacity, out length, log);
 				Console.WriteLine("[{0}] {1}", "Shader", string.Format("Error linking Shaderprogram {0}: {1}", Object, log));
 			}
 		}
@@ -121,12 +121,12 @@ namespace DordaBex
 
 	   public void bind()
 		{
-			Module1.glUseProgram(Object);
+			Globals.glUseProgram(Object);
 		}
 
 	   public void unbind()
 		{
-			Module1.glUseProgram(0);
+			Globals.glUseProgram(0);
 		}
 		#endregion
 
@@ -137,12 +137,12 @@ namespace DordaBex
 	   /// </summary>
 	   public void setUniform(string name, int value)
 		{
-			Module1.glUniform1i(Module1.glGetUniformLocation(Object, name), value);
+			Globals.glUniform1i(Globals.glGetUniformLocation(Object, name), value);
 		}
 
 	   public void setUniform(string name, float value)
 		{
-			Module1.glUniform1f(Module1.glGetUniformLocation(Object, name), value);
+			Globals.glUniform1f(Globals.glGetUniformLocation(Object, name), value);
 		}
 		#endregion
 
@@ -160,7 +160,7 @@ namespace DordaBex
 				shader.destroy();
 			}
 			ShaderList.Clear();
-			Module1.glDeleteProgram(Object);
+			Globals.glDeleteProgram(Object);
 			Object = 0;
 		}
 		#endregion

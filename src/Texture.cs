@@ -25,7 +25,7 @@ namespace DordaBex
 		{
 			if (Object != 0)
 			{
-				Module1.glBindTexture(Type, Object);
+				Globals.glBindTexture(Type, Object);
 			}
 		}
 
@@ -33,18 +33,18 @@ namespace DordaBex
 		{
 			if (Type != 0)
 			{
-				Module1.glBindTexture(Type, 0);
+				Globals.glBindTexture(Type, 0);
 			}
 		}
 
 	   public void enable()
 		{
-			Module1.glEnable(Type);
+			Globals.glEnable(Type);
 		}
 
 	   public void disable()
 		{
-			Module1.glDisable(Type);
+			Globals.glDisable(Type);
 		}
 
 	   public uint GetObject()
@@ -65,19 +65,19 @@ namespace DordaBex
 	   [return: MarshalAs(UnmanagedType.U1)]
 	   public bool Is1D()
 		{
-			return (bool)(genType.Equals(GL_extension.GL_TYPE_TEXTURE_1D));
+			return (bool)(genType.Equals(GL_extension.GL_TEXTURE_1D));
 		}
 
 	   [return: MarshalAs(UnmanagedType.U1)]
 	   public bool Is2D()
 		{
-			return (bool)(genType.Equals(GL_extension.GL_TYPE_TEXTURE_2D));
+			return (bool)(genType.Equals(GL_extension.GL_TEXTURE_2D));
 		}
 
 	   [return: MarshalAs(UnmanagedType.U1)]
 	   public bool Is3D()
 		{
-			return (bool)(genType.Equals(GL_extension.GL_TYPE_TEXTURE_3D));
+			return (bool)(genType.Equals(GL_extension.GL_TEXTURE_3D));
 		}
 
 	   public void buildTextureFilter(int minmag)
@@ -109,7 +109,7 @@ namespace DordaBex
 	{
 		#region m
 
-	   public Texture3D() : base(GL_extension.GL_TYPE_TEXTURE_3D)
+	   public Texture3D() : base(GL_extension.GL_TEXTURE_3D)
 		{
 		}
 		#endregion
@@ -137,7 +137,7 @@ namespace DordaBex
 	{
 		#region m
 
-	   public Texture2D() : base(GL_extension.GL_TYPE_TEXTURE_2D)
+	   public Texture2D() : base(GL_extension.GL_TEXTURE_2D)
 		{
 		}
 		#endregion
@@ -165,7 +165,7 @@ namespace DordaBex
 	{
 		#region m
 
-	   public TextureRect() : base (GL_extension.GL_TYPE_TEXTURE_RECT, GL_extension.GL_TYPE_TEXTURE_2D)
+	   public TextureRect() : base (GL_extension.GL_TEXTURE_RECTANGLE, GL_extension.GL_TEXTURE_2D)
 		{
 		}
 		#endregion
@@ -193,7 +193,7 @@ namespace DordaBex
 	{
 		#region m
 
-	   public Texture1D() : base(GL_extension.GL_TYPE_TEXTURE_1D)
+	   public Texture1D() : base(GL_extension.GL_TEXTURE_1D)
 		{
 		}
 		#endregion

@@ -12,7 +12,7 @@ namespace DordaBex
 		{
 			Type = _Type;
 			genType = _genType;
-			Module1.glGenTextures(1, out Object);
+			Globals.glGenTextures(1, out Object);
 		}
 		#endregion
 
@@ -22,7 +22,7 @@ namespace DordaBex
 		{
 			if (Object != 0)
 			{
-				Module1.glDeleteTextures(1, ref Object);
+				Globals.glDeleteTextures(1, ref Object);
 				Object = 0;
 			}
 		}
@@ -33,8 +33,8 @@ namespace DordaBex
 	   public void buildTextureFilter(int min, int mag)
 		{
 			bind();
-			Module1.glTexParameteri(Type, Module1.GL_TEXTURE_MIN_FILTER, min);
-			Module1.glTexParameteri(Type, Module1.GL_TEXTURE_MAG_FILTER, mag);
+			Globals.glTexParameteri(Type, Globals.GL_TEXTURE_MIN_FILTER, min);
+			Globals.glTexParameteri(Type, Globals.GL_TEXTURE_MAG_FILTER, mag);
 			unbind();
 		}
 
@@ -46,15 +46,15 @@ namespace DordaBex
 			bind();
 			if (Is1D())
 			{
-				Module1.glTexImage1D(Type, 0, (int)Module1.GL_RGBA, width, 0, Module1.GL_RGBA, Module1.GL_FLOAT, rgba);
+				Globals.glTexImage1D(Type, 0, (int)Globals.GL_RGBA, width, 0, Globals.GL_RGBA, Globals.GL_FLOAT, rgba);
 			}
 			else if (Is3D())
 			{
-				Module1.glTexImage3D(Type, 0, (int)Module1.GL_RGBA, width, height, depth, 0, Module1.GL_RGBA, Module1.GL_FLOAT, rgba);
+				Globals.glTexImage3D(Type, 0, (int)Globals.GL_RGBA, width, height, depth, 0, Globals.GL_RGBA, Globals.GL_FLOAT, rgba);
 			}
 			else
 			{
-				Module1.glTexImage2D(Type, 0, (int)Module1.GL_RGBA, width, height, 0, Module1.GL_RGBA, Module1.GL_FLOAT, rgba);
+				Globals.glTexImage2D(Type, 0, (int)Globals.GL_RGBA, width, height, 0, Globals.GL_RGBA, Globals.GL_FLOAT, rgba);
 			}
 			unbind();
 		}

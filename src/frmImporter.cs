@@ -79,7 +79,7 @@ namespace DordaBex
 				fs = new FileStream(filename, FileMode.Open);
 				reader = new BinaryReader(fs, System.Text.Encoding.ASCII);
 
-				Module1.Log( LogLevel.SYSTEM, "Importer", "Loading Grid {0}", filename );
+				Globals.Log( LogLevel.SYSTEM, "Importer", "Loading Grid {0}", filename );
 
 				info = new String(reader.ReadChars(40), 0, 40);
 				Regex r = new Regex(@"^SN4DB\s(?<SX>\d+)\s*(?<SY>\d+)\s*(?<SZ>\d+)\s*(?<NF>\d+)\s*(?<NT>\d+)\s*(?<DT>\d+)", 
@@ -87,7 +87,7 @@ namespace DordaBex
 				Match m = r.Match(info);
 				if(m.Captures.Count == 0)
 				{
-					Module1.Log( LogLevel.VERBOSE, "Importer", "Can't read Header, {0} from Gridfile {1}", info, filename);
+					Globals.Log( LogLevel.VERBOSE, "Importer", "Can't read Header, {0} from Gridfile {1}", info, filename);
 					return(-1);
 				}
 				theFlow.initialize(
@@ -110,10 +110,10 @@ namespace DordaBex
 				Voxel[,,] grid = new Voxel[sz, sy, sx];
 				if (grid == null)
 				{
-					Module1.Log( LogLevel.SYSTEM, "Importer", "Couldn't allocate enough memory");
+					Globals.Log( LogLevel.SYSTEM, "Importer", "Couldn't allocate enough memory");
 					return(-1);
 				}
-				Module1.Log( LogLevel.SYSTEM, "Importer", "Memory allocated");
+				Globals.Log( LogLevel.SYSTEM, "Importer", "Memory allocated");
 
 				x = 0; y = 0; z = 0; maxx = 0; maxy = 0; maxz = 0;
 				for(int k=0; k<sz; k++)
@@ -133,7 +133,7 @@ namespace DordaBex
 								maxz = z;
 							grid[k,j,i] = new Voxel(x, y, z);
 						}
-						Module1.Progress( LogLevel.VERBOSE, "Importer", "Reading Grid", (int)(((float)(k*sy+j)/(float)(sz*sy))*(float)100) );
+						Globals.Progress( LogLevel.VERBOSE, "Importer", "Reading Grid", (int)(((float)(k*sy+j)/(float)(sz*sy))*(float)100) );
 					}
 				}
 				theFlow.SetGridMax(maxx, maxy, maxz);
@@ -141,8 +141,8 @@ namespace DordaBex
 				dp = grid[0,0,0].GetX();
 				if( dp == grid[0, 0, sx-1].GetX())
 					theFlow.SetRevertedGrid(true);
-				Module1.Log( LogLevel.VERBOSE, "Importer", "Reading Grid 100%");
-				Module1.Log( LogLevel.SYSTEM, "Importer", "Reading File complete" );
+				Globals.Log( LogLevel.VERBOSE, "Importer", "Reading Grid 100%");
+				Globals.Log( LogLevel.SYSTEM, "Importer", "Reading File complete" );
 				fs.Close();
 
 				if(theFlow.SetGrid(grid) == -1)
@@ -195,15 +195,15 @@ namespace DordaBex
 
 				reader = new BinaryReader(new FileStream(filename, FileMode.Open), encoding);
 
-				Module1.Log( LogLevel.SYSTEM, "Importer", "Loading Data {0}", filename );
+				Globals.Log( LogLevel.SYSTEM, "Importer", "Loading Data {0}", filename );
 				Voxel[,,] data = new Voxel[sz,sy,sx];
 
 				if (data == null)
 				{
-					Module1.Log( LogLevel.SYSTEM, "Importer", "Couldn't allocate enough memory");
+					Globals.Log( LogLevel.SYSTEM, "Importer", "Couldn't allocate enough memory");
 					return(-1);
 				}
-				Module1.Log( LogLevel.SYSTEM, "Importer", "Memory allocated");
+				Globals.Log( LogLevel.SYSTEM, "Importer", "Memory allocated");
 
 				float gridx = 0f, gridy = 0f, gridz = 0f;
 				float[] datamaxs, datamins;
@@ -230,10 +230,10 @@ namespace DordaBex
 							}
 							data[k,j,i] = new Voxel(gridx, gridy, gridz, dat);
 						}
-						Module1.Progress( LogLevel.VERBOSE, "Importer", "Reading Data", (int)(((float)(k*sy+j)/(float)(sz*sy))*(float)100)	);
+						Globals.Progress( LogLevel.VERBOSE, "Importer", "Reading Data", (int)(((float)(k*sy+j)/(float)(sz*sy))*(float)100)	);
 					}
 				}
-				Module1.Log( LogLevel.VERBOSE, "Importer", "Reading Data 100%");
+				Globals.Log( LogLevel.VERBOSE, "Importer", "Reading Data 100%");
 
 				float[] datarangesmax, datarangesmin;
 				datarangesmax = new float[nf];datarangesmin = new float[nf];
@@ -258,10 +258,10 @@ namespace DordaBex
 							}
 							data[k,j,i] = new Voxel(gridx, gridy, gridz, dat);
 						}
-						Module1.Progress( LogLevel.VERBOSE, "Importer", "Resizing Data", (int)(((float)(k*sy+j)/(float)(sz*sy))*(float)100)	);
+						Globals.Progress( LogLevel.VERBOSE, "Importer", "Resizing Data", (int)(((float)(k*sy+j)/(float)(sz*sy))*(float)100)	);
 					}
 				}
-				Module1.Log( LogLevel.VERBOSE, "Importer", "Resizing Data 100%");
+				Globals.Log( LogLevel.VERBOSE, "Importer", "Resizing Data 100%");
 
 				if(theFlow.SetData(data, index) == -1)
 					return(-1);

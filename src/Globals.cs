@@ -15,9 +15,9 @@ namespace DordaBex
 	}
 	#endregion
 
-	#region Module1
+	#region Globals
 
-	internal static class Module1
+	internal static class Globals
 	{
 		#region e
 
@@ -29,7 +29,7 @@ namespace DordaBex
 
 		#region a
 
-	   public static unsafe void* adx(uint n)
+	   public static unsafe void* malloc(uint n)
 		{
 			return (void*)Marshal.AllocHGlobal((int)n);
 		}
