@@ -27,7 +27,7 @@ namespace DordaBex
 		}
 		#endregion
 
-		#region a
+		#region m
 
 	   public static unsafe void* malloc(uint n)
 		{

@@ -48,8 +48,6 @@ namespace DordaBex
 
 		#region A
 
-	   #region ST05
-
 	   public Vector op_Assign(Vector other)
 		{
 			x = other.x;
@@ -58,9 +56,6 @@ namespace DordaBex
 
 			return this;
 		}
-		#endregion
-
-		#region ST03
 
 	   public Vector op_Addition(Vector other)
 		{
@@ -69,9 +64,6 @@ namespace DordaBex
 
 			return result;
 		}
-		#endregion
-
-		#region ST03
 
 	   public Vector op_Subtraction(Vector other)
 		{
@@ -80,9 +72,6 @@ namespace DordaBex
 
 			return result;
 		}
-		#endregion
-
-		#region ST986
 
 	   public Vector op_Multiply(float other)
 		{
@@ -91,9 +80,6 @@ namespace DordaBex
 
 			return result;
 		}
-		#endregion
-
-		#region ST03
 
 	   public Vector op_Multiply(Vector other)
 		{
@@ -102,9 +88,6 @@ namespace DordaBex
 
 			return result;
 		}
-		#endregion
-
-		#region ST5
 
 	   public Vector op_AdditionAssignment(Vector other)
 		{
@@ -114,9 +97,6 @@ namespace DordaBex
 
 			return this;
 		}
-		#endregion
-
-		#region ST07
 
 	   public Vector op_SubtractionAssignment(Vector other)
 		{
@@ -126,9 +106,6 @@ namespace DordaBex
 
 			return this;
 		}
-		#endregion
-
-		#region ST891
 
 	   public Vector op_MultiplicationAssignment(float other)
 		{
@@ -138,9 +115,6 @@ namespace DordaBex
 
 			return this;
 		}
-		#endregion
-
-		#region ST990
 
 	   public Vector op_MultiplicationAssignment(Vector other)
 		{
@@ -150,9 +124,6 @@ namespace DordaBex
 
 			return this;
 		}
-		#endregion
-
-		#region ST992
 
 	   public Vector op_DivisionAssignment(float other)
 		{
@@ -162,9 +133,6 @@ namespace DordaBex
 
 			return this;
 		}
-		#endregion
-
-		#region ST991
 
 	   public Vector op_DivisionAssignment(Vector other)
 		{
@@ -174,7 +142,6 @@ namespace DordaBex
 
 			return this;
 		}
-		#endregion
 
 		#region Set
 
