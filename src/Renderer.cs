@@ -54,7 +54,7 @@ namespace DordaBex {
 			float texturePosition;
 
 			if(is3D)
-				texturePosition = (float)flow.GetCurrIndex()/(float)flow.GetNbSelDatasets();	
+				texturePosition = (float)flow.GetCurrIndex()/flow.GetNbSelDatasets();	
 
 			else texturePosition = 0.0f;
 
@@ -220,12 +220,12 @@ namespace DordaBex {
 		/// <summary>
 		/// Memory Management: add texture.
 		/// </summary>
-		protected void add(Texture text)
+		protected void add(Texture texture)
 		{
 			// list management
 			if(TextureList == null)
 				TextureList = new ArrayList();
-			TextureList.Add(text);
+			TextureList.Add(texture);
 		}
 
 		/// <summary>

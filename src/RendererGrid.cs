@@ -8,12 +8,12 @@ namespace DordaBex {
 
 		public RendererGrid(Flow _flow)
 		{
-			bool x = false;
+			bool constructed = false;
 			try {
 			flow = _flow;
-			x = true;
+			constructed = true;
 			} finally {
-				if (!x) {
+				if (!constructed) {
 					base.Dispose(true);
 				}
 			}

@@ -9,13 +9,13 @@ namespace DordaBex {
 
 		public RendererGridTexture(Flow _flow)
 		{
-			bool x = false;
+			bool constructed = false;
 			try {
 			flow = _flow;
 			bDoGrid = false;
-			x = true;
+			constructed = true;
 			} finally {
-				if (!x) {
+				if (!constructed) {
 					base.Dispose(true);
 				}
 			}

@@ -14,15 +14,15 @@ namespace DordaBex {
 
 		public RendererTexture(float _ratioX, float _ratioY, float _ratioZ)
 		{
-			bool x = false;
+			bool constructed = false;
 			try {
 				ratioX = _ratioX;
 				ratioY = _ratioY;
 				ratioZ = _ratioZ;
 				iTexture = 0;
-				x = true;
+				constructed = true;
 			} finally {
-				if (!x) {
+				if (!constructed) {
 					base.Dispose(true);
 				}
 			}

@@ -17,17 +17,17 @@ namespace DordaBex
 
 		#region m
 
-	   public Voxel(Voxel tmp)
+	   public Voxel(Voxel other)
 	   {
-		  float[] sourceData = tmp.data;
+		  float[] sourceData = other.data;
 		  if (sourceData != null)
 		  {
 			 data = new float[sourceData.Length];
 			 Array.Copy(sourceData, data, sourceData.Length);
 		  }
-		  x = tmp.x;
-		  y = tmp.y;
-		  z = tmp.z;
+		  x = other.x;
+		  y = other.y;
+		  z = other.z;
 	   }
 
 	   public Voxel(float _x, float _y, float _z, float[] _data)
@@ -82,29 +82,28 @@ namespace DordaBex
 
 	   public float GetData(int index)
 		{
-			float[] dataPtr = data;
-			if (dataPtr == null)
+			if (data == null)
 			{
 				return 0;
 			}
 
-			if (index >= dataPtr.Length)
+			if (index >= data.Length)
 			{
 				return 0;
 			}
 
-			return dataPtr[index];
+			return data[index];
 		}
 		#endregion
 
 		#region Set
 
-	   public void SetVoxel(Voxel tmp)
+	   public void SetVoxel(Voxel other)
 	   {
-		  x = tmp.x;
-		  y = tmp.y;
-		  z = tmp.z;
-		  data = tmp.data;
+		  x = other.x;
+		  y = other.y;
+		  z = other.z;
+		  data = other.data;
 	   }
 		#endregion
 

@@ -15,7 +15,7 @@ namespace DordaBex
 		private RadioButton rdTexFront;
 		private RadioButton rdTexBack;
 		
-		private int Texture;
+		private int iTexture;
 		
 		private Container components = null;
 		
@@ -113,9 +113,9 @@ namespace DordaBex
 		private void OnCheckChange(object sender, EventArgs e)
 		{
 			if(sender == rdTexFront && rdTexFront.Checked == true){
-				Texture = 1;
+				iTexture = 1;
 			}else if(sender == rdTexBack && rdTexBack.Checked == true){
-				Texture = 0;
+				iTexture = 0;
 			}
 		}
 		private void Render(bool tex)
