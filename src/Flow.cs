@@ -46,32 +46,23 @@ namespace DordaBex
 	   [return: MarshalAs(UnmanagedType.U1)]
 	   private bool checkFlow()
 		{
-			string sClass;
-			string sOutput;
-
 			if (NF == 0 || NT == 0 || DT == 0 || SMax == 0)
 			{
-				sOutput = string.Format("Invalid Environment for Flow: sx:{0} sy:{1} sz:{2} nf:{3} nt:{4} dt:{5}", SX, SY, SZ, NF, NT, DT);
-				sClass = "Flow";
-				Console.WriteLine("[{0}] {1}", sClass, sOutput);
+				Console.WriteLine("[{0}] {1}", "Flow", string.Format("Invalid Environment for Flow: sx:{0} sy:{1} sz:{2} nf:{3} nt:{4} dt:{5}", SX, SY, SZ, NF, NT, DT));
 
 				return false;
 			}
 
 			if (magrid == null)
 			{
-				sOutput = string.Format("Invalid Environment for Flow: GridData:{0} ", magrid);
-				sClass = "Flow";
-				Console.WriteLine("[{0}] {1}", sClass, sOutput);
+				Console.WriteLine("[{0}] {1}", "Flow", string.Format("Invalid Environment for Flow: GridData:{0} ", magrid));
 
 				return false;
 			}
 
 			if (madata == null)
 			{
-				sOutput = string.Format("Invalid Environment for Flow: Data:{0} ", madata);
-				sClass = "Flow";
-				Console.WriteLine("[{0}] {1}", sClass, sOutput);
+				Console.WriteLine("[{0}] {1}", "Flow", string.Format("Invalid Environment for Flow: Data:{0} ", madata));
 
 				return false;
 			}
@@ -131,7 +122,7 @@ namespace DordaBex
 			iCurrTS = 0;
 		}
 
-	   private void _Flow()
+	   private void destroy()
 		{
 			if (madata != null)
 			{
@@ -459,10 +450,9 @@ namespace DordaBex
 			iCurrTS = 0;
 			NDS = 0;
 
-			float max2 = size;
-			ratioX = (float)_SX / max2;
-			ratioY = (float)_SY / max2;
-			ratioZ = (float)_SZ / max2;
+			ratioX = (float)_SX / size;
+			ratioY = (float)_SY / size;
+			ratioZ = (float)_SZ / size;
 
 			Globals.Log(LogLevel.LOG_DEBUG, "Flow", "Dataset Size X: {0} Y: {1} Z: {2} Max: {3}", _SX, _SY, _SZ, size);
 			Console.WriteLine("[{0}] {1}", "Importer", string.Format("Additional Sets: {0} Number of timesteps: {1} Timestep between steps: {2}", NF, NT, DT));
@@ -613,11 +603,11 @@ namespace DordaBex
 				{
 				   if (y < SY && x < SX)
 				   {
-					  space[0, y, x] = new Voxel(new Voxel(madata[set][0, y, x]));
+					  space[0, y, x] = new Voxel(madata[set][0, y, x]);
 				   }
 				   else
 				   {
-					  space[0, y, x] = new Voxel(new Voxel(madata[set][0, 0, 0]));
+					  space[0, y, x] = new Voxel(madata[set][0, 0, 0]);
 				   }
 				}
 			 }
@@ -655,11 +645,11 @@ namespace DordaBex
 			 {
 				if (y < SY && x < SX)
 				{
-				   space[0, y, x] = new Voxel(new Voxel(magrid[0, y, x]));
+				   space[0, y, x] = new Voxel(magrid[0, y, x]);
 				}
 				else
 				{
-				   space[0, y, x] = new Voxel(new Voxel(magrid[0, 0, 0]));
+				   space[0, y, x] = new Voxel(magrid[0, 0, 0]);
 				}
 			 }
 		  }
@@ -674,7 +664,7 @@ namespace DordaBex
 		{
 			if (disposing)
 			{
-				_Flow();
+				destroy();
 			}
 
 		}

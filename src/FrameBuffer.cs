@@ -24,13 +24,7 @@ namespace DordaBex
 			}
 			else
 			{
-				string sClass;
-				string sOutput;
-
-				sOutput = string.Format("Error set drawBuffer for Texture {0}", texture.GetObject());
-				sClass = "Texture";
-
-				Console.WriteLine("[{0}] {1}", sClass, sOutput);
+				Console.WriteLine("[{0}] {1}", "Texture", string.Format("Error set drawBuffer for Texture {0}", texture.GetObject()));
 			}
 
 		}
@@ -43,13 +37,7 @@ namespace DordaBex
 			}
 			else
 			{
-				string sClass;
-				string sOutput;
-
-				sOutput = string.Format("Error set drawBuffer for Texture {0}", texture.GetObject());
-				sClass = "Texture";
-				
-				Console.WriteLine("[{0}] {1}", sClass, sOutput);
+				Console.WriteLine("[{0}] {1}", "Texture", string.Format("Error set drawBuffer for Texture {0}", texture.GetObject()));
 			}
 		}
 		#endregion

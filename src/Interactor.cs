@@ -72,8 +72,7 @@ namespace DordaBex
             }
             catch (Exception ex)
             {
-                Object eval = ex.Message;
-                Console.WriteLine("[{0}] {1}", "Interactor", String.Format("Error get Interactor: \"{0}\" ", eval));
+                Console.WriteLine("[{0}] {1}", "Interactor", String.Format("Error get Interactor: \"{0}\" ", ex.Message));
                 return null;
             }
         }

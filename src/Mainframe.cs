@@ -202,11 +202,10 @@ namespace DordaBex
             }
             else
             {
-                Interactor tmpinter = TheViewer.getActiveInteractor(TabRenderer.SelectedTab);
-                TransferFunction tmp = tmpinter.GetTransferfunction();
-                if (tmp != null)
+                TransferFunction transferFunction = TheViewer.getActiveInteractor(TabRenderer.SelectedTab).GetTransferfunction();
+                if (transferFunction != null)
                 {
-                    tmp.OnMouse(e, 0, sender);
+                    transferFunction.OnMouse(e, 0, sender);
                     TheViewer.Render();
                 }
             }
@@ -225,11 +224,10 @@ namespace DordaBex
                 }
                 else
                 {
-                    Interactor tmpinter = TheViewer.getActiveInteractor(TabRenderer.SelectedTab);
-                    TransferFunction tmp = tmpinter.GetTransferfunction();
-                    if (tmp != null)
+                    TransferFunction transferFunction = TheViewer.getActiveInteractor(TabRenderer.SelectedTab).GetTransferfunction();
+                    if (transferFunction != null)
                     {
-                        tmp.OnMouse(e, 2, sender);
+                        transferFunction.OnMouse(e, 2, sender);
                         TheViewer.Render();
                     }
                 }
@@ -246,11 +244,10 @@ namespace DordaBex
         }
         protected void OnMouseDoubleClick(object sender, MouseEventArgs e)
         {
-            Interactor tmpinter = TheViewer.getActiveInteractor(TabRenderer.SelectedTab);
-            TransferFunction tmp = tmpinter.GetTransferfunction();
-            if (tmp != null)
+            TransferFunction transferFunction = TheViewer.getActiveInteractor(TabRenderer.SelectedTab).GetTransferfunction();
+            if (transferFunction != null)
             {
-                tmp.OnMouse(e, 1, sender);
+                transferFunction.OnMouse(e, 1, sender);
                 TheViewer.Render();
             }
         }
@@ -259,14 +256,7 @@ namespace DordaBex
         {
             if (TheViewer == null)
                 return; // Mono scales the form to its fonts inside InitializeComponent, before initialize()
-            string tmstr;
-            string tmstr2;
-            object t1 = picViewer.ClientRectangle.Height;
-            object t2 = picViewer.ClientRectangle.Width;
-            tmstr2 = t1.ToString();
-            tmstr = t2.ToString();
-            tmstr = String.Format("Resizing Window {0}  {1}", tmstr, tmstr2);
-            Console.WriteLine("[{0}] {1}", "Mainframe", tmstr);
+            Console.WriteLine("[{0}] {1}", "Mainframe", String.Format("Resizing Window {0}  {1}", picViewer.ClientRectangle.Width, picViewer.ClientRectangle.Height));
             this.Refresh();
             TheViewer.Resize(picViewer.ClientRectangle.Width, picViewer.ClientRectangle.Height);
             TheViewer.Render();
@@ -415,13 +405,7 @@ namespace DordaBex
             int end = TabRenderer.TabCount;
             TabPage curtab = TheViewer.getActiveInteractor(TabRenderer.SelectedTab).GetTab();
             tabIndex = TabRenderer.TabPages.IndexOf(curtab);
-            string tmstr;
-            string tmstr2;
-            object t1 = tabIndex;
-            object t2 = curtab.Name;
-            tmstr = String.Format("Selected Tab {0}   with Index {1}", t2, t1);
-            tmstr2 = "WW";
-            Console.WriteLine("[{0}] {1}", tmstr2, tmstr);
+            Console.WriteLine("[{0}] {1}", "WW", String.Format("Selected Tab {0}   with Index {1}", curtab.Name, tabIndex));
             
             if (tabIndex >= 2 && tabIndex < end)
             {
@@ -444,11 +428,7 @@ namespace DordaBex
                     ren.SetIndexChanged(0);
                 }
 
-                t1 = tabIndex;
-                t2 = curtab.Name;
-                tmstr = String.Format("Selected Tab {0}   with Index {1}", t2, t1);
-                tmstr2 = "WW";
-                Console.WriteLine("[{0}] {1}", tmstr2, tmstr);
+                Console.WriteLine("[{0}] {1}", "WW", String.Format("Selected Tab {0}   with Index {1}", curtab.Name, tabIndex));
                 TabRenderer.TabPages.Insert(tabIndex, curtab);
                 TabRenderer.SelectedIndex = tabIndex;
 
@@ -461,11 +441,7 @@ namespace DordaBex
                         newRend.Add(foundRenderer);
                         continue;
                     }
-                    t1 = TabRenderer.TabPages[k];
-                    t2 = foundRenderer;
-                    tmstr = String.Format("No Renderer {0} found for    {1}", t2, t1);
-                    tmstr2 = "WW";
-                    Console.WriteLine("[{0}] {1}", tmstr2, tmstr);
+                    Console.WriteLine("[{0}] {1}", "WW", String.Format("No Renderer {0} found for    {1}", foundRenderer, TabRenderer.TabPages[k]));
                 }
                 TheViewer.SetRenderer(newRend);
                 

@@ -39,8 +39,7 @@ namespace DordaBex
              float _m_8,  float _m_9,  float _m_10,  float _m_11,
              float _m_12,  float _m_13,  float _m_14,  float _m_15)
         {
-            float[,] m_44 = new float[4,4];
-            this.m_44 = m_44;
+            m_44 = new float[4,4];
             m_44[0,0] = _m_0;
             m_44[0,1] = _m_4;
             m_44[0,2] = _m_8; 
@@ -89,14 +88,7 @@ namespace DordaBex
             for (int i = 0; i < 4; i++)
                 for (int k = 0; k < 4; k++)
                 {
-                    float val1 = other.m_44[0, k];
-                    float val2 = thisM.m_44[i, 0] * val1;
-                    val1 = other.m_44[1, k];
-                    float val3 = thisM.m_44[i, 1] * val1;
-                    val1 = other.m_44[2, k];
-                    float val4 = thisM.m_44[i, 2] * val1 + val3 + val2;
-                    val1 = other.m_44[3, k];
-                    this.m_44[i, k] = (float)(thisM.m_44[i, 3] * val1 + val4);
+                    this.m_44[i, k] = thisM.m_44[i, 3] * other.m_44[3, k] + (thisM.m_44[i, 2] * other.m_44[2, k] + thisM.m_44[i, 1] * other.m_44[1, k] + thisM.m_44[i, 0] * other.m_44[0, k]);
                 }
         }
         //
@@ -165,8 +157,8 @@ namespace DordaBex
         public Matrix setRotateX(float falpha)
         {
             float cosalpha, sinalpha;
-            cosalpha = (float)Math.Cos((double)falpha);
-            sinalpha = (float)Math.Sin((double)falpha);
+            cosalpha = (float)Math.Cos(falpha);
+            sinalpha = (float)Math.Sin(falpha);
             m_44[0, 0] = 1;
             m_44[0, 1] = 0;
             m_44[0, 2] = 0;
@@ -193,8 +185,8 @@ namespace DordaBex
         public Matrix setRotateY(float falpha)
         {
             float cosalpha, sinalpha;
-            cosalpha = (float)Math.Cos((double)falpha);
-            sinalpha = (float)Math.Sin((double)falpha);
+            cosalpha = (float)Math.Cos(falpha);
+            sinalpha = (float)Math.Sin(falpha);
             m_44[0, 0] = cosalpha;
             m_44[0, 1] = 0;
             m_44[0, 2] = sinalpha;
@@ -237,16 +229,12 @@ namespace DordaBex
         //
         public Matrix Rotate(float _x, float _y)
         {
-            Vector invAngle = new Vector(_x, _y);
-            float yAngle;
             Matrix m;
-            float x = invAngle.GetX();
             m = new Matrix();
-            m.setRotateX(x);
+            m.setRotateX(_x);
             this.op_MultiplicationAssignment(m);
-            yAngle = invAngle.GetY();
             m = new Matrix();
-            m.setRotateY(yAngle);
+            m.setRotateY(_y);
             this.op_MultiplicationAssignment(m);
             return this;
         }
@@ -257,15 +245,11 @@ namespace DordaBex
         public Matrix Rotate(Vector vecAngle)
         {
             Matrix m;
-            float x;
-            float y;
-            x = vecAngle.GetX();
             m = new Matrix();
-            m.setRotateX(x);
+            m.setRotateX(vecAngle.GetX());
             this.op_MultiplicationAssignment(m);
-            y = vecAngle.GetY();
             m = new Matrix();
-            m.setRotateY(y);
+            m.setRotateY(vecAngle.GetY());
             this.op_MultiplicationAssignment(m);
             return this;
 
@@ -289,9 +273,9 @@ namespace DordaBex
         public Matrix setScale(float fsx, float fsy, float fsz, Vector vecFixPnt)
         {
             // the fix point stays where it is: it is moved by fix * (1 - factor)
-            float x = (float)(vecFixPnt.GetX() * (1 - fsx));
-            float y = (float)(vecFixPnt.GetY() * (1 - fsy));
-            float z = (float)(vecFixPnt.GetZ() * (1 - fsz));
+            float x = vecFixPnt.GetX() * (1 - fsx);
+            float y = vecFixPnt.GetY() * (1 - fsy);
+            float z = vecFixPnt.GetZ() * (1 - fsz);
 
             m_44[0, 0] = fsx;
             m_44[0, 1] = 0;

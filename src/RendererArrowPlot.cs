@@ -24,7 +24,7 @@ namespace DordaBex
 		{
 			foreach (Control ctrl in GetInteractor().GetTab().Controls)
 			{	if (ctrl.Name == "chkTabArrowPlotEnable") bActive = ((CheckBox)ctrl).Checked;
-				if(ctrl.Name == "trbTabArrowPlotAlpha") fAlpha = ((float)(((TrackBar)ctrl).Value))/100f;
+				if(ctrl.Name == "trbTabArrowPlotAlpha") fAlpha = ((TrackBar)ctrl).Value/100f;
 				if(ctrl.Name == "trbTabArrowPlotDebug" && ctrl.Equals(arg0)) { iDebug = ((TrackBar)ctrl).Value; break; }
 				if(ctrl.Name == "trbTabArrowPlotArrowSize" && ctrl.Equals(arg0)) { iArrowSize = ((TrackBar)ctrl).Value; break; }
 				if(ctrl.Name == "chkTabArrowPlotDODEBUG" && ctrl.Equals(arg0)) { bDebug = ((CheckBox)ctrl).Checked; break; }
@@ -39,7 +39,7 @@ namespace DordaBex
 		////////////////////////////////////////////////////
 		public void genFlowTexture(Texture2D tFlow, int arrowsX, int arrowsY)
 		////////////////////////////////////////////////////
-		{	string msg, id;		msg	= string.Format("Error generating Texture {0} insufficient memory", texFlow.GetType());		id	= "Renderer Arrow"; System.Console.WriteLine("[{0}] {1}", id, msg);
+		{	System.Console.WriteLine("[{0}] {1}", "Renderer Arrow", string.Format("Error generating Texture {0} insufficient memory", texFlow.GetType()));
 		}
 		////////////////////////////////////////////////////
 		public void initialize()

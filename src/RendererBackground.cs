@@ -19,7 +19,7 @@ namespace DordaBex
 		{
 			foreach (Control ctrl in GetInteractor().GetTab().Controls)
 			{	if (ctrl.Name == "chkTabBackgdEnable") bActive = ((CheckBox)ctrl).Checked;
-				if(ctrl.Name == "trbTabBackgdAlpha") fAlpha = ((float)(((TrackBar)ctrl).Value))/100f;
+				if(ctrl.Name == "trbTabBackgdAlpha") fAlpha = ((TrackBar)ctrl).Value/100f;
 
 				if(ctrl.Name == "btnTabBackgdLoadColor" && ctrl.Equals(arg0))
 				{	ColorDialog dialog = new ColorDialog();

@@ -55,7 +55,7 @@ namespace DordaBex
 		{
 			foreach (Control ctrl in GetInteractor().GetTab().Controls)
 			{   if (ctrl.Name == "chkTabDebugEnable") bActive = ((CheckBox)ctrl).Checked;
-				if(ctrl.Name == "trbTabDebugAlpha") fAlpha = ((float)(((TrackBar)ctrl).Value))/100f;
+				if(ctrl.Name == "trbTabDebugAlpha") fAlpha = ((TrackBar)ctrl).Value/100f;
 				if(ctrl.Name == "chkTabDebugCross") bCross = ((CheckBox)ctrl).Checked;
 				if(ctrl.Name == "chkTabDebugTexture") bTexture = ((CheckBox)ctrl).Checked;
 				if(ctrl.Name == "chkTabDebugGrid") bGrid = ((CheckBox)ctrl).Checked;

@@ -29,7 +29,7 @@ namespace DordaBex
 		{
 			foreach (Control ctrl in GetInteractor().GetTab().Controls)
 			{	if (ctrl.Name == "chkTabParam"+index+"Enable") bActive = ((CheckBox)ctrl).Checked;
-				if(ctrl.Name == "trbTabParam"+index+"Alpha") fAlpha = ((float)(((TrackBar)ctrl).Value))/100f;
+				if(ctrl.Name == "trbTabParam"+index+"Alpha") fAlpha = ((TrackBar)ctrl).Value/100f;
 				if(ctrl.Name == "btnTabParam"+index+"Up" && ctrl.Equals(arg0)) { iIndexChanged = 1; break; }
 				if(ctrl.Name == "btnTabParam"+index+"Down" && ctrl.Equals(arg0)) { iIndexChanged = -1; break; }
 			}
@@ -53,9 +53,8 @@ namespace DordaBex
 		public void initialize()
 		////////////////////////////////////////////////////
 		{
-			Flow flow				= this.flow;
 			texFlow					= flow.GetTextureParameter(index);
-			texGrid					= (Texture2D)flow.GetTextureGrid();
+			texGrid					= flow.GetTextureGrid();
 			texTransfer				= GetInteractor().GetTransferfunction().GetTextureTransferFunction();
 			if (shader != null) shader.destroy();
 			if (texFlow.Is3D())

@@ -47,51 +47,51 @@ namespace DordaBex
 		{
 			foreach (Control ctrl in GetInteractor().GetTab().Controls)
 			{	if (ctrl.Name == "chkTabStreamLinesEnable") bActive = ((CheckBox)ctrl).Checked;
-				if (ctrl.Name == "trbTabStreamLinesAlpha") fAlpha = ((float)(((TrackBar)ctrl).Value))/100f;
+				if (ctrl.Name == "trbTabStreamLinesAlpha") fAlpha = ((TrackBar)ctrl).Value/100f;
 				if (ctrl.Name == "trbTabStreamLinesVecLen" && ctrl.Equals(arg0))
-				{	{minVectorLength = ((float)(((TrackBar)ctrl).Value)) / 1000f;
+				{	{minVectorLength = ((TrackBar)ctrl).Value / 1000f;
 					Label vecLenLbl = (Label)GetInteractor().GetControl("lblTabStreamLinesVecLenValue");
 					if (vecLenLbl != null) vecLenLbl.Text = string.Format("{0:F3}", minVectorLength );
 					}
 					reCompute = true; break;
 				}
 				if (ctrl.Name == "trbTabStreamLinesStepY" && ctrl.Equals(arg0))
-				{	{stepCountV = ((float)(((TrackBar)ctrl).Value));
+				{	{stepCountV = ((TrackBar)ctrl).Value;
 					Label stepNoLbl = (Label)GetInteractor().GetControl("lblTabStreamLinesStepYValue");
 					if (stepNoLbl != null) stepNoLbl.Text = string.Format("{0}", stepCountV);
 					}
 					reCompute = true; break;
 				}
 				if (ctrl.Name == "trbTabStreamLinesStepX" && ctrl.Equals(arg0))
-				{	{stepCountH = ((float)(((TrackBar)ctrl).Value));
+				{	{stepCountH = ((TrackBar)ctrl).Value;
 					Label stepNoLbl = (Label)GetInteractor().GetControl("lblTabStreamLinesStepXValue");
 					if (stepNoLbl != null) stepNoLbl.Text = string.Format("{0}", stepCountH);
 					}
 					reCompute = true; break;
 				}
 				if (ctrl.Name == "trbTabStreamLinesFactor" && ctrl.Equals(arg0))
-				{	{vecFactor = ((float)(((TrackBar)ctrl).Value)) / 100f;
+				{	{vecFactor = ((TrackBar)ctrl).Value / 100f;
 					Label vecFactorLbl = (Label)GetInteractor().GetControl("lblTabStreamLinesFactorValue");
 					if (vecFactorLbl != null) vecFactorLbl.Text = string.Format("{0:F2}", vecFactor);
 					}
 					reCompute = true; break;
 				}
 				if (ctrl.Name == "trbTabStreamLinesLineW" && ctrl.Equals(arg0))
-				{	{lineWidth = ((int)(((TrackBar)ctrl).Value));
+				{	{lineWidth = ((TrackBar)ctrl).Value;
 					Label lineWLbl = (Label)GetInteractor().GetControl("lblTabStreamLinesLineWValue");
 					if (lineWLbl != null) lineWLbl.Text = string.Format("{0}", lineWidth);
 					}
 					reCompute = true; break;
 				}
 				if (ctrl.Name == "trbTabStreamLinesdsep" && ctrl.Equals(arg0))
-				{	{dsep = ((float)(((TrackBar)ctrl).Value)) / 100f;
+				{	{dsep = ((TrackBar)ctrl).Value / 100f;
 					Label dsepLbl = (Label)GetInteractor().GetControl("lblTabStreamLinesdsepValue");
 					if (dsepLbl != null) dsepLbl.Text = string.Format("{0:F2}", dsep);
 					}
 					reCompute = true; break;
 				}
 				if (ctrl.Name == "trbTabStreamLinesdtest" && ctrl.Equals(arg0))
-				{	{dtest = ((float)(((TrackBar)ctrl).Value)) / 100f;
+				{	{dtest = ((TrackBar)ctrl).Value / 100f;
 					Label dtestLbl = (Label)GetInteractor().GetControl("lblTabStreamLinesdtestValue");
 					if (dtestLbl != null) dtestLbl.Text = string.Format("{0:F2}", dtest);
 					}
@@ -294,28 +294,27 @@ namespace DordaBex
 				vecRightBottom	= flow.GetData()[0, yidx, xidx + 1];
 				vecLeftTop	= flow.GetData()[0, yidx + 1, xidx];
 				vecRightTop	= flow.GetData()[0, yidx + 1, xidx + 1];
-				right	= (float)(x - flow.GetGrid()[0, yidx, xidx].GetX());
-				bottom	= (float)(y - flow.GetGrid()[0, yidx, xidx].GetY());
+				right	= x - flow.GetGrid()[0, yidx, xidx].GetX();
+				bottom	= y - flow.GetGrid()[0, yidx, xidx].GetY();
 				leftTop	= (float)System.Math.Abs(right * bottom);
-				right	= (float)(x - flow.GetGrid()[0, yidx, xidx + 1].GetX());
-				bottom	= (float)(y - flow.GetGrid()[0, yidx, xidx + 1].GetY());
+				right	= x - flow.GetGrid()[0, yidx, xidx + 1].GetX();
+				bottom	= y - flow.GetGrid()[0, yidx, xidx + 1].GetY();
 				rightTop	= (float)System.Math.Abs(right * bottom);
-				right	= (float)(x - flow.GetGrid()[0, yidx + 1, xidx].GetX());
-				bottom	= (float)(y - flow.GetGrid()[0, yidx + 1, xidx].GetY());
+				right	= x - flow.GetGrid()[0, yidx + 1, xidx].GetX();
+				bottom	= y - flow.GetGrid()[0, yidx + 1, xidx].GetY();
 				leftBottom	= (float)System.Math.Abs(right * bottom);
-				right	= (float)(x - flow.GetGrid()[0, yidx + 1, xidx + 1].GetX());
-				bottom	= (float)(y - flow.GetGrid()[0, yidx + 1, xidx + 1].GetY());
+				right	= x - flow.GetGrid()[0, yidx + 1, xidx + 1].GetX();
+				bottom	= y - flow.GetGrid()[0, yidx + 1, xidx + 1].GetY();
 				rightBottom	= (float)System.Math.Abs(right * bottom);
-				sum = (float)(rightTop + leftTop + leftBottom + rightBottom);
+				sum = rightTop + leftTop + leftBottom + rightBottom;
 				if (sum <= 0.0f) return -2;
 				// bilinear: each corner weighted by the area between the point and the opposite corner
-				*xx	= (float)((vecRightBottom.GetX()*leftBottom/sum+vecLeftBottom.GetX()*rightBottom/sum
-					+vecLeftTop.GetX()*rightTop/sum + vecRightTop.GetX()*leftTop/sum) * factor);
-				*yy = (float)((vecRightBottom.GetY()*leftBottom/sum+vecLeftBottom.GetY()*rightBottom/sum
-					+vecLeftTop.GetY()*rightTop/sum+vecRightTop.GetY()*leftTop/sum) * factor);
+				*xx	= (vecRightBottom.GetX()*leftBottom/sum+vecLeftBottom.GetX()*rightBottom/sum
+					+vecLeftTop.GetX()*rightTop/sum + vecRightTop.GetX()*leftTop/sum) * factor;
+				*yy = (vecRightBottom.GetY()*leftBottom/sum+vecLeftBottom.GetY()*rightBottom/sum
+					+vecLeftTop.GetY()*rightTop/sum+vecRightTop.GetY()*leftTop/sum) * factor;
 				if (*xx < minLength && *yy < minLength)
-				{	float minLenNeg = -minLength;
-					if (*xx > minLenNeg && *yy > minLenNeg)
+				{	if (*xx > -minLength && *yy > -minLength)
 					{	if (evenlySpaced == false) return -3;
 					}
 				}

@@ -111,15 +111,11 @@ namespace DordaBex
 	   {
 		  uint t1 = AShader.GetType();
 		  uint t2 = BShader.GetType();
-		  string sClass;
-		  string sOutput;
 
 		  if ((t1 != GL_extension.GL_VERTEX_SHADER || t2 != GL_extension.GL_FRAGMENT_SHADER) &&
 			  (t1 != GL_extension.GL_FRAGMENT_SHADER || t2 != GL_extension.GL_VERTEX_SHADER))
 		  {
-			 sOutput = string.Format("Unable to creating Shaderprogram {0} with {1}{2}", Object, AShader.GetName(), BShader.GetName());
-			 sClass = "Shader";
-			 Console.WriteLine("[{0}] {1}", sClass, sOutput);
+			 Console.WriteLine("[{0}] {1}", "Shader", string.Format("Unable to creating Shaderprogram {0} with {1}{2}", Object, AShader.GetName(), BShader.GetName()));
 			 return;
 		  }
 
@@ -129,9 +125,7 @@ namespace DordaBex
 		  link();
 		  unbind();
 
-		  sOutput = string.Format("Shaderprogram {0} with {1} {2} ready to use", Object, AShader.GetName(), BShader.GetName());
-		  sClass = "Shader";
-		  Console.WriteLine("[{0}] {1}", sClass, sOutput);
+		  Console.WriteLine("[{0}] {1}", "Shader", string.Format("Shaderprogram {0} with {1} {2} ready to use", Object, AShader.GetName(), BShader.GetName()));
 	   }
 		#endregion
 

@@ -65,19 +65,19 @@ namespace DordaBex
 	   [return: MarshalAs(UnmanagedType.U1)]
 	   public bool Is1D()
 		{
-			return (bool)(genType.Equals(GL_extension.GL_TEXTURE_1D));
+			return genType.Equals(GL_extension.GL_TEXTURE_1D);
 		}
 
 	   [return: MarshalAs(UnmanagedType.U1)]
 	   public bool Is2D()
 		{
-			return (bool)(genType.Equals(GL_extension.GL_TEXTURE_2D));
+			return genType.Equals(GL_extension.GL_TEXTURE_2D);
 		}
 
 	   [return: MarshalAs(UnmanagedType.U1)]
 	   public bool Is3D()
 		{
-			return (bool)(genType.Equals(GL_extension.GL_TEXTURE_3D));
+			return genType.Equals(GL_extension.GL_TEXTURE_3D);
 		}
 
 	   public void buildTextureFilter(int minmag)

@@ -69,10 +69,7 @@ namespace DordaBex
             if (texTFFunction == null)
             {
                 texTFFunction = new Texture1D();
-                uint texID = texTFFunction.GetObject();
-                String idtex = texID.ToString();
-                
-                Console.WriteLine("[{0}] {1}", "Flow", String.Format("Generating Transferfunction Texture {0} ", idtex));
+                Console.WriteLine("[{0}] {1}", "Flow", String.Format("Generating Transferfunction Texture {0} ", texTFFunction.GetObject()));
             }
 
             aTFColor = new ArrayList();
@@ -146,7 +143,7 @@ namespace DordaBex
 
         private void FormAlphaScroll(object sender, EventArgs e)
         {
-            lblAlpha.Text = String.Format("{0}%", (int)((float)trAlpha.Value / 255.0 * 100.0));
+            lblAlpha.Text = String.Format("{0}%", (int)(trAlpha.Value / 255.0 * 100.0));
             ChangePointAlpha(currIndex, trAlpha.Value);
             CombineArrays();
             Render();
@@ -176,7 +173,7 @@ namespace DordaBex
         {
             if (disposeManagedResources)
             {
-                cleLists();
+                clearLists();
                 TFGraphics.Dispose(); UIGraphics.Dispose(); UIAGraphics.Dispose();
                 trAlpha.Dispose(); lblAlpha.Dispose(); SliderForm.Dispose();
             }
@@ -185,7 +182,7 @@ namespace DordaBex
         /// <summary>
         /// Clear all Lists
         /// </summary>
-        private void cleLists()
+        private void clearLists()
         {
             // Clear Texture-Function
             if (texTFFunction != null) texTFFunction.destroy(); texTFFunction = null;
@@ -199,15 +196,12 @@ namespace DordaBex
          */
         public virtual void Render()
         {
-            System.Drawing.Color bg = UIBox.BackColor;
-            UIGraphics.Clear(bg);
+            UIGraphics.Clear(UIBox.BackColor);
             if (hasAlpha && aTFAlpha != null)
             {
-                System.Drawing.Color abg = UIABox.BackColor;
-                UIAGraphics.Clear(abg);
+                UIAGraphics.Clear(UIABox.BackColor);
             }
-            System.Drawing.Color cbg = TFBox.BackColor;
-            TFGraphics.Clear(cbg);
+            TFGraphics.Clear(TFBox.BackColor);
             // Size of the Rectangle/Triangles with the mouseclick in Add/Remove a point
             int PSIZE = 5;
 
@@ -217,9 +211,8 @@ namespace DordaBex
             //Draw Points on colorline-arraylist on top
             if (aTFColor != null && aTFColor.Count != 0)
             {
-                foreach (TFColorPoint t in this.aTFColor)
+                foreach (TFColorPoint TFPoint in this.aTFColor)
                 {
-                    TFColorPoint TFPoint = t;
                     System.Drawing.Color cl;
                     if (enable)
                     {
@@ -242,12 +235,9 @@ namespace DordaBex
 
                     //Draw Triangle downside
                     Point[] p3 = new Point[3];
-                    Point p3_1 = new Point(TFPoint.point.X - 6, PSIZE);
-                    p3[0] = p3_1;
-                    Point p3_2 = new Point(TFPoint.point.X, 0);
-                    p3[1] = p3_2;
-                    Point p3_3 = new Point(TFPoint.point.X + 6, PSIZE);
-                    p3[2] = p3_3;
+                    p3[0] = new Point(TFPoint.point.X - 6, PSIZE);
+                    p3[1] = new Point(TFPoint.point.X, 0);
+                    p3[2] = new Point(TFPoint.point.X + 6, PSIZE);
                     if (enable)
                     {
                         cl = System.Drawing.Color.Black;
@@ -265,9 +255,8 @@ namespace DordaBex
                 //Pixel rendern in der UIABox ( Alpha-Line )
                 if (aTFAlpha != null && aTFAlpha.Count != 0)
                 {
-                    foreach (TFColorPoint t in this.aTFAlpha)
+                    foreach (TFColorPoint TsPoint in this.aTFAlpha)
                     {
-                        TFColorPoint TsPoint = t;
                         System.Drawing.Color myColor = System.Drawing.Color.FromArgb(255, 255 - TsPoint.color.A, 255 - TsPoint.color.A, 255 - TsPoint.color.A);
                         System.Drawing.Color cl = myColor;
                         if (enable)
@@ -295,12 +284,9 @@ namespace DordaBex
                         //Draw Triangle upside
                         Point[] p3 = new Point[3];
                         int up_y = p + 1;
-                        Point p3_1 = new Point(TsPoint.point.X - 5, up_y);
-                        p3[0] = p3_1;
-                        Point p3_2 = new Point(TsPoint.point.X, UIABox.Height - 1);
-                        p3[1] = p3_2;
-                        Point p3_3 = new Point(TsPoint.point.X + 6,up_y);
-                        p3[2] = p3_3;
+                        p3[0] = new Point(TsPoint.point.X - 5, up_y);
+                        p3[1] = new Point(TsPoint.point.X, UIABox.Height - 1);
+                        p3[2] = new Point(TsPoint.point.X + 6,up_y);
                         if (enable)
                         {
                             cl = System.Drawing.Color.Black;
@@ -319,7 +305,7 @@ namespace DordaBex
             System.Drawing.Color cC;
             if (aTFPoints != null && aTFPoints.Count != 0)
             {
-                TFBack = ((TFColorPoint)aTFPoints[0]);
+                TFBack = (TFColorPoint)aTFPoints[0];
                 int p = TFBack.point.X;
                 using (SolidBrush brush = new SolidBrush(TFBack.color)) TFGraphics.FillRectangle(brush, 0, 0, p, TFHeight);
                 foreach ( TFColorPoint t in this.aTFPoints)
@@ -329,9 +315,9 @@ namespace DordaBex
                     {
                         for (int i = TFBack.point.X; i <= TFNext.point.X; i++)
                         {
-                            Single factor = (float)(i - TFBack.point.X) / (float)(TFNext.point.X - TFBack.point.X);
+                            Single factor = (float)(i - TFBack.point.X) / (TFNext.point.X - TFBack.point.X);
                             Double invFactor = 1 - factor;
-                            cC = System.Drawing.Color.FromArgb((int)(((float)TFNext.color.A * factor) + ((float)TFBack.color.A * invFactor)), (int)(((float)TFNext.color.R * factor) + ((float)TFBack.color.R * invFactor)), (int)(((float)TFNext.color.G * factor) + ((float)TFBack.color.G * invFactor)), (int)(((float)TFNext.color.B * factor) + ((float)TFBack.color.B * invFactor)));
+                            cC = System.Drawing.Color.FromArgb((int)(TFNext.color.A * factor + TFBack.color.A * invFactor), (int)(TFNext.color.R * factor + TFBack.color.R * invFactor), (int)(TFNext.color.G * factor + TFBack.color.G * invFactor), (int)(TFNext.color.B * factor + TFBack.color.B * invFactor));
                             using (Pen pen = new Pen(cC, 1)) TFGraphics.DrawLine(pen, i, 0, i, TFHeight);
                         }
                     }

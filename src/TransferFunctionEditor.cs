@@ -124,7 +124,7 @@ namespace DordaBex
                 SliderForm.Controls.Add(lblAlpha);
             }
             trAlpha.Value = ((TFColorPoint)aTFAlpha[index]).color.A;
-            lblAlpha.Text = String.Format("{0}%", (int)((float)trAlpha.Value / 255.0 * 100.0));
+            lblAlpha.Text = String.Format("{0}%", (int)(trAlpha.Value / 255.0 * 100.0));
             return SliderForm;
         }
     }

@@ -36,7 +36,7 @@ namespace DordaBex {
 		public Viewer(System.Windows.Forms.PictureBox @object)
 		{
 		
-            bool x = false;
+            bool constructed = false;
             try {
 
 			// Nice Creation
@@ -77,9 +77,9 @@ namespace DordaBex {
 		
 			// make sure
 			Resize(@object.ClientRectangle.Width, @object.ClientRectangle.Height);
-            x = true;
+            constructed = true;
             } finally {
-                if (!x) {
+                if (!constructed) {
                     base.Dispose(true);
                 }
             }
@@ -110,8 +110,7 @@ namespace DordaBex {
 		public void add(DordaBex.Renderer Renderer)
 		{
 			if(Renderer == null) {
-				string a = String.Format("Can't attach Renderer \"{0}\" with ParameterPage \"{1}\" to Viewer \"{2}\"", Renderer, Renderer, this);
-				Console.WriteLine("[{0}] {1}", "Viewer", a);
+				Console.WriteLine("[{0}] {1}", "Viewer", String.Format("Can't attach Renderer \"{0}\" with ParameterPage \"{1}\" to Viewer \"{2}\"", Renderer, Renderer, this));
 				return;
 			}
 			
@@ -241,9 +240,9 @@ namespace DordaBex {
 			Gl.glLoadIdentity();
 			
 			if( mbViewPerspective ) {
-				Glu.gluPerspective( 45.0f, (double)this.mfWidth/(double)this.mfHeight, 0.1f, 100.0f);
+				Glu.gluPerspective( 45.0f, (double)this.mfWidth/this.mfHeight, 0.1f, 100.0f);
 			}
-			else	Gl.glOrtho( -(double)this.mfWidth/(double)this.mfHeight, (double)this.mfWidth/(double)this.mfHeight, -1.0f, 1.0f, 0.1f, 100.0f);
+			else	Gl.glOrtho( -(double)this.mfWidth/this.mfHeight, (double)this.mfWidth/this.mfHeight, -1.0f, 1.0f, 0.1f, 100.0f);
 			
 			Gl.glEnable(Gl.GL_DEPTH_TEST);
 			
@@ -254,7 +253,7 @@ namespace DordaBex {
 			// Inform Renderer in case size needed
 			if(maRendererList != null) {
 				foreach (Renderer iter in maRendererList) {
-					iter.Resize((int)((double)this.mfWidth), (int)((double)this.mfHeight));
+					iter.Resize((int)this.mfWidth, (int)this.mfHeight);
 				}
 				Render();
 			}
@@ -370,55 +369,42 @@ namespace DordaBex {
 					
 				case ViewerInteraction.INTERACTION_ROTATE:
 					{
-						Vector tmp = new Vector(vecCurrPoint);
-						tmp.op_SubtractionAssignment(mvecPrevPoint);
-						
-						Vector tmp2 = new Vector(mvecCurrPoint);
-						tmp2.op_SubtractionAssignment(mvecPrevPoint);
+						Vector delta = new Vector(vecCurrPoint);
+						delta.op_SubtractionAssignment(mvecPrevPoint);
 
-						Vector tmp3 = new Vector((float)(tmp2.GetX()/(float)mfWidth*PE_PI), (float)(tmp.GetY()/(float)mfHeight*PE_PI));
+						Vector angle = new Vector(delta.GetX()/mfWidth*PE_PI, delta.GetY()/mfHeight*PE_PI);
 				
-						Matrix u = mmatInteractionRotate;
-						Matrix v = new Matrix(new Matrix().Rotate((float)tmp3.GetY(), (float)tmp3.GetX()));
-						v.op_MultiplicationAssignment(u);
+						Matrix v = new Matrix().Rotate(angle.GetY(), angle.GetX());
+						v.op_MultiplicationAssignment(mmatInteractionRotate);
 						mmatInteractionRotate = v;
 					}
 					break;
 			
 				case ViewerInteraction.INTERACTION_PAN:
 					{
-						Vector tmp = new Vector(vecCurrPoint);
-						tmp.op_SubtractionAssignment(mvecPrevPoint);
+						Vector delta = new Vector(vecCurrPoint);
+						delta.op_SubtractionAssignment(mvecPrevPoint);
 						
-						Vector tmp3 = new Vector((float)(mvecCurrPoint.op_Subtraction(mvecPrevPoint).GetX()/(float)mfHeight*1.5f), (float)(-tmp.GetY()/(float)mfHeight*1.5f));
+						Vector move = new Vector(delta.GetX()/mfHeight*1.5f, -delta.GetY()/mfHeight*1.5f);
 	
-						Matrix tt = new Matrix().setTranslate(tmp3);
-						
-						mmatInteractionPan = tt.op_Multiply(mmatInteractionPan);
+						mmatInteractionPan = new Matrix().setTranslate(move).op_Multiply(mmatInteractionPan);
 						break;
 
 					}
 				
 				case ViewerInteraction.INTERACTION_ZOOM:
 					{
-						Vector tmp = new Vector(vecCurrPoint);
-						tmp.op_SubtractionAssignment(mvecPrevPoint);
-					
-						Vector tmp2 = new Vector(mvecCurrPoint);
-						tmp2.op_SubtractionAssignment(mvecPrevPoint);
+						Vector delta = new Vector(vecCurrPoint);
+						delta.op_SubtractionAssignment(mvecPrevPoint);
 
-						Vector tmp3 = new Vector((float)(tmp2.GetX()/(float)mfHeight*PE_PI), (float)(-tmp.GetY()/(float)mfWidth*PE_PI));
+						Vector zoom = new Vector(delta.GetX()/mfHeight*PE_PI, -delta.GetY()/mfWidth*PE_PI);
 				
 						Vector center = new Vector();
 				
-						float scale = (float)(1 - (tmp3.GetY() + tmp3.GetX()));
+						float scale = 1 - (zoom.GetY() + zoom.GetX());
 				
-						Matrix t = new Matrix().setScale(scale, scale, scale, center);
-						
-						
-						Matrix u = mmatInteractionZoom;
-						Matrix v = new Matrix(t);
-						v.op_MultiplicationAssignment(u);
+						Matrix v = new Matrix().setScale(scale, scale, scale, center);
+						v.op_MultiplicationAssignment(mmatInteractionZoom);
 						mmatInteractionZoom = v;
 					}
 					break;
@@ -491,11 +477,10 @@ namespace DordaBex {
 		{
 			mmatViewingMatrix = new Matrix();
 			
-			Matrix u = mmatViewingMatrix;
 			mmatViewingMatrix.setTranslate(new Vector(0.0f, 0.0f, -2.0f));
-			u.op_MultiplicationAssignment(mmatInteractionPan);
-			u.op_MultiplicationAssignment(mmatInteractionRotate);
-			u.op_MultiplicationAssignment(mmatInteractionZoom);
+			mmatViewingMatrix.op_MultiplicationAssignment(mmatInteractionPan);
+			mmatViewingMatrix.op_MultiplicationAssignment(mmatInteractionRotate);
+			mmatViewingMatrix.op_MultiplicationAssignment(mmatInteractionZoom);
 		}
 
 		/// <summary>

@@ -61,14 +61,8 @@ namespace DordaBex
 
 		private short ImportGrid(String filename)
 		{
-			/*Duration */
-			float dt;
 			/*Dimension */
 			int sx, sy, sz;
-			/*timeSteps */
-			int nt;
-			/*number of attributes to display */
-			int nf;
 			float x, y, z, maxx, maxy, maxz;
 			FileStream fs = null;
 			BinaryReader reader;
@@ -98,10 +92,9 @@ namespace DordaBex
 					Convert.ToInt32(m.Groups["NT"].Value),
 					Convert.ToSingle(m.Groups["DT"].Value));
 
-				Flow _theFlow = (Flow)theFlow;
-				sx = _theFlow.GetSizeX();
-				sy = _theFlow.GetSizeY();
-				sz = _theFlow.GetSizeZ();
+				sx = theFlow.GetSizeX();
+				sy = theFlow.GetSizeY();
+				sz = theFlow.GetSizeZ();
 
 				reader = new BinaryReader( fs, encoding );
 
@@ -133,13 +126,11 @@ namespace DordaBex
 								maxz = z;
 							grid[k,j,i] = new Voxel(x, y, z);
 						}
-						Globals.Progress( LogLevel.VERBOSE, "Importer", "Reading Grid", (int)(((float)(k*sy+j)/(float)(sz*sy))*(float)100) );
+						Globals.Progress( LogLevel.VERBOSE, "Importer", "Reading Grid", (int)((float)(k*sy+j)/(sz*sy)*100) );
 					}
 				}
 				theFlow.SetGridMax(maxx, maxy, maxz);
-				float /*grid[0][0][0]*/ dp;
-				dp = grid[0,0,0].GetX();
-				if( dp == grid[0, 0, sx-1].GetX())
+				if( grid[0,0,0].GetX() == grid[0, 0, sx-1].GetX())
 					theFlow.SetRevertedGrid(true);
 				Globals.Log( LogLevel.VERBOSE, "Importer", "Reading Grid 100%");
 				Globals.Log( LogLevel.SYSTEM, "Importer", "Reading File complete" );
@@ -150,8 +141,7 @@ namespace DordaBex
 			}
 			catch(Exception e)
 			{
-				string text = string.Format("Error loading file: \"{0}\" ", e.Message);
-				Console.WriteLine( "[{0}] {1}", "Importer", text );
+				Console.WriteLine( "[{0}] {1}", "Importer", string.Format("Error loading file: \"{0}\" ", e.Message) );
 				return( -1 );
 			}
 			finally
@@ -165,20 +155,14 @@ namespace DordaBex
 
 		private short ImportData(String filename, int index)
 		{
-			/*Duration */
-			float dt;
 			/*Dimension */
 			int sx, sy, sz;
-			/*timeSteps */
-			int nt;
 			/*number of attributes to display */
 			int nf;
 			/*data, fastest of all */
 			float[] dat;
 
-			Flow _theFlow = (Flow)theFlow;
-
-			nf = _theFlow.GetNbAdSets();
+			nf = theFlow.GetNbAdSets();
 
 			/* try loading 4D data */
 			if(nf == 0)
@@ -189,9 +173,9 @@ namespace DordaBex
 			BinaryReader reader = null;
 			try
 			{
-				sx = _theFlow.GetSizeX();
-				sy = _theFlow.GetSizeY();
-				sz = _theFlow.GetSizeZ();
+				sx = theFlow.GetSizeX();
+				sy = theFlow.GetSizeY();
+				sz = theFlow.GetSizeZ();
 
 				reader = new BinaryReader(new FileStream(filename, FileMode.Open), encoding);
 
@@ -230,7 +214,7 @@ namespace DordaBex
 							}
 							data[k,j,i] = new Voxel(gridx, gridy, gridz, dat);
 						}
-						Globals.Progress( LogLevel.VERBOSE, "Importer", "Reading Data", (int)(((float)(k*sy+j)/(float)(sz*sy))*(float)100)	);
+						Globals.Progress( LogLevel.VERBOSE, "Importer", "Reading Data", (int)((float)(k*sy+j)/(sz*sy)*100)	);
 					}
 				}
 				Globals.Log( LogLevel.VERBOSE, "Importer", "Reading Data 100%");
@@ -258,7 +242,7 @@ namespace DordaBex
 							}
 							data[k,j,i] = new Voxel(gridx, gridy, gridz, dat);
 						}
-						Globals.Progress( LogLevel.VERBOSE, "Importer", "Resizing Data", (int)(((float)(k*sy+j)/(float)(sz*sy))*(float)100)	);
+						Globals.Progress( LogLevel.VERBOSE, "Importer", "Resizing Data", (int)((float)(k*sy+j)/(sz*sy)*100)	);
 					}
 				}
 				Globals.Log( LogLevel.VERBOSE, "Importer", "Resizing Data 100%");
@@ -268,8 +252,7 @@ namespace DordaBex
 			}
 			catch(Exception e)
 			{
-				string text = string.Format("Error loading file: \"{0}\" ", e.Message);
-				Console.WriteLine( "[{0}] {1}", "Importer", text );
+				Console.WriteLine( "[{0}] {1}", "Importer", string.Format("Error loading file: \"{0}\" ", e.Message) );
 				return( -1 );
 			}
 			finally
@@ -298,7 +281,7 @@ namespace DordaBex
 		private void OnLoadGridClick(object sender, System.EventArgs e)
 		{
 			int i;
-			String filename, additionalFNs, datfilealsogrid;
+			String filename, additionalFNs;
 			bool found = false;
 
 			btnImportData.Enabled = false;
